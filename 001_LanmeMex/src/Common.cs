@@ -50,7 +50,7 @@ namespace LanmeMex
         public static string getServiceURL()
         {
 
-        return "https://orders.example/app/webservice/"; 
+        return System.Environment.GetEnvironmentVariable("SERVICE_URL") ?? "https://orders.example/app/webservice/"; 
         }
         
         #region Check Order Time

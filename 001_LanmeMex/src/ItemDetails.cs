@@ -6,7 +6,6 @@ using Android.Content;
 using Android.Views;
 using Android.Widget;
 using Android.OS;
-using TORVILIOMenuAndroid;
 using System.Net.Http;
 using Android.Graphics;
 using Java.Lang;

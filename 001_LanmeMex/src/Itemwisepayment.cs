@@ -22,7 +22,7 @@ namespace LanmeMex
         protected override void OnCreate(Bundle savedInstanceState)
         {
             base.OnCreate(savedInstanceState);
-            SetContentView(Resource.Layout.Payment);
+            SetContentView(Resource.Layout.Itemwisepayment);
             orderid = Intent.GetStringExtra("Orderid").ToString();
             personid = Intent.GetStringExtra("itemid").ToString();
             tableid = Common.getsession("tableid").ToString();

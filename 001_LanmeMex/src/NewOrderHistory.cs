@@ -53,7 +53,7 @@ namespace LanmeMex
                     mitems_orderhistory = new List<StructurenewOrderHistory>();
                     if (aaaaaaaa.Count > 0)
                     {
-                        for (int cc = 0; cc < aaaaaaaa.Count - 1; cc++)
+                        for (int cc = 0; cc < aaaaaaaa.Count; cc++)
                         {
                             // A row with a missing field throws here and is skipped, and the
                             // remaining orders are still added.

@@ -37,7 +37,7 @@ namespace LanmeMex
         protected override void OnCreate(Bundle savedInstanceState)
         {
             base.OnCreate(savedInstanceState);
-            SetContentView(Resource.Layout.payment);
+            SetContentView(Resource.Layout.ProceedPayment);
                // The caller must pass "Orderid". Every server call below uses it as order_id.
                orderid = Intent.GetStringExtra("Orderid").ToString();
             tableid = Common.getsession("tableid").ToString();

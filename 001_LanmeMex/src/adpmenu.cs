@@ -13,7 +13,6 @@ using Android.Views;
 using System.Net.Http;
 using Android.Support.V4.Widget;
 using Koush;
-using TreeView;
 using Com.Unnamed.B.Atv.Model;
 using Com.Unnamed.B.Atv.View;
 
@@ -100,7 +99,7 @@ namespace LanmeMex
         /// </summary>
         public async void  data()
         {
-            string url = "http://menu-service.example/app/webservice/category_tree.php?branch_id=" + MainMenu.branchid;
+            string url = Common.getServiceURL() + "category_tree.php?branch_id=" + MainMenu.branchid;
             HttpClient client = new HttpClient();
             string content = await client.GetStringAsync(url);
             var apimenu = content;
@@ -181,8 +180,8 @@ namespace LanmeMex
         {
             
             ListView leftDrawer = context.FindViewById<ListView>(Resource.Id.left_drawer);
-            RelativeLayout mylayout = context.FindViewById<RelativeLayout>(Resource.Id.mylayout);
-            DrawerLayout drawerLayout = context.FindViewById<DrawerLayout>(Resource.Id.drawer_layout);
+            RelativeLayout mylayout = context.FindViewById<RelativeLayout>(Resource.Id.overlay);
+            DrawerLayout drawerLayout = context.FindViewById<DrawerLayout>(Resource.Id.drawer);
             // Handlers are added on every tap and never removed, so they pile up across repeated
             // clicks.
             drawerLayout.DrawerClosed += Left_drawer_DrawerClosed;
@@ -202,14 +201,14 @@ namespace LanmeMex
 
         void Left_drawer_DrawerOpened1(object sender, DrawerLayout.DrawerOpenedEventArgs e)
         {
-            RelativeLayout mylayout = context.FindViewById<RelativeLayout>(Resource.Id.mylayout);
+            RelativeLayout mylayout = context.FindViewById<RelativeLayout>(Resource.Id.overlay);
             mylayout.Visibility = ViewStates.Visible;
 
         }
 
         void Left_drawer_DrawerClosed(object sender, DrawerLayout.DrawerClosedEventArgs e)
         {
-            RelativeLayout mylayout = context.FindViewById<RelativeLayout>(Resource.Id.mylayout);
+            RelativeLayout mylayout = context.FindViewById<RelativeLayout>(Resource.Id.overlay);
             mylayout.Visibility = ViewStates.Gone;
         }
 

@@ -182,7 +182,7 @@ namespace Com.Unnamed.B.Atv.View
 		}
 #pragma warning restore 0169
 
-		public virtual global::System.Collections.Generic.IList<global::Com.Unnamed.B.Atv.Model.TreeNode> Selected {
+		public virtual unsafe global::System.Collections.Generic.IList<global::Com.Unnamed.B.Atv.Model.TreeNode> Selected {
 			// Metadata.xml XPath method reference: path="/api/package[@name='com.unnamed.b.atv.view']/class[@name='AndroidTreeView']/method[@name='getSelected' and count(parameter)=0]"
 			[Register ("getSelected", "()Ljava/util/List;", "GetGetSelectedHandler")]
 			get {
@@ -266,7 +266,7 @@ namespace Com.Unnamed.B.Atv.View
 		}
 #pragma warning restore 0169
 
-		public virtual global::Android.Views.View View {
+		public virtual unsafe global::Android.Views.View View {
 			// Metadata.xml XPath method reference: path="/api/package[@name='com.unnamed.b.atv.view']/class[@name='AndroidTreeView']/method[@name='getView' and count(parameter)=0]"
 			[Register ("getView", "()Landroid/view/View;", "GetGetViewHandler")]
 			get {
