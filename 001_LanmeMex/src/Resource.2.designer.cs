@@ -664,6 +664,69 @@ namespace LanmeMex {
 			// aapt resource value: 0x7f0200d3
 			public const int notification_template_icon_low_bg = 2130837715;
 			
+			// aapt resource value: 0x7f0200da
+			public const int AM1 = 2130837722;
+			
+			// aapt resource value: 0x7f0200db
+			public const int AM2 = 2130837723;
+			
+			// aapt resource value: 0x7f0200dc
+			public const int AM3 = 2130837724;
+			
+			// aapt resource value: 0x7f0200dd
+			public const int AM4 = 2130837725;
+			
+			// aapt resource value: 0x7f0200de
+			public const int AM5 = 2130837726;
+			
+			// aapt resource value: 0x7f0200df
+			public const int AM6 = 2130837727;
+			
+			// aapt resource value: 0x7f0200e0
+			public const int AM7 = 2130837728;
+			
+			// aapt resource value: 0x7f0200e1
+			public const int AM8 = 2130837729;
+			
+			// aapt resource value: 0x7f0200e2
+			public const int AM9 = 2130837730;
+			
+			// aapt resource value: 0x7f0200e3
+			public const int actionbtn = 2130837731;
+			
+			// aapt resource value: 0x7f0200e4
+			public const int actionbtn18 = 2130837732;
+			
+			// aapt resource value: 0x7f0200e5
+			public const int button_otp = 2130837733;
+			
+			// aapt resource value: 0x7f0200e6
+			public const int nonveg = 2130837734;
+			
+			// aapt resource value: 0x7f0200e7
+			public const int normalbtn = 2130837735;
+			
+			// aapt resource value: 0x7f0200e8
+			public const int paymentclosedimg = 2130837736;
+			
+			// aapt resource value: 0x7f0200e9
+			public const int paymenttickimg = 2130837737;
+			
+			// aapt resource value: 0x7f0200ea
+			public const int star1 = 2130837738;
+			
+			// aapt resource value: 0x7f0200eb
+			public const int star2 = 2130837739;
+			
+			// aapt resource value: 0x7f0200ec
+			public const int switch_notselected = 2130837740;
+			
+			// aapt resource value: 0x7f0200ed
+			public const int switch_selected = 2130837741;
+			
+			// aapt resource value: 0x7f0200ee
+			public const int veg = 2130837742;
+			
 			static Drawable() {
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
 			}
@@ -2005,6 +2068,504 @@ namespace LanmeMex {
 			
 			// aapt resource value: 0x7f0c0042
 			public const int wrap_content = 2131492930;
+			
+			// aapt resource value: 0x7f0c01bc
+			public const int BtnAddmodifier = 2131493308;
+			
+			// aapt resource value: 0x7f0c01bd
+			public const int BtnAddsideorder = 2131493309;
+			
+			// aapt resource value: 0x7f0c01be
+			public const int Btnfilter = 2131493310;
+			
+			// aapt resource value: 0x7f0c01bf
+			public const int Btnpriceadd = 2131493311;
+			
+			// aapt resource value: 0x7f0c01c0
+			public const int FLayoutSplitbillperdis = 2131493312;
+			
+			// aapt resource value: 0x7f0c01c1
+			public const int FLayoutsplitperitem = 2131493313;
+			
+			// aapt resource value: 0x7f0c01c2
+			public const int FLayoutsplitperson = 2131493314;
+			
+			// aapt resource value: 0x7f0c01c3
+			public const int Igback = 2131493315;
+			
+			// aapt resource value: 0x7f0c01c4
+			public const int Igsearch = 2131493316;
+			
+			// aapt resource value: 0x7f0c01c5
+			public const int Imgleft = 2131493317;
+			
+			// aapt resource value: 0x7f0c01c6
+			public const int Imgminusprice = 2131493318;
+			
+			// aapt resource value: 0x7f0c01c7
+			public const int Imgplusprice = 2131493319;
+			
+			// aapt resource value: 0x7f0c01c8
+			public const int Imgqrscannerll = 2131493320;
+			
+			// aapt resource value: 0x7f0c01c9
+			public const int Imgright = 2131493321;
+			
+			// aapt resource value: 0x7f0c01ca
+			public const int Imgsplitbillperdis = 2131493322;
+			
+			// aapt resource value: 0x7f0c01cb
+			public const int Imgsplitbillperitem = 2131493323;
+			
+			// aapt resource value: 0x7f0c01cc
+			public const int Imgtotalbill = 2131493324;
+			
+			// aapt resource value: 0x7f0c01cd
+			public const int Imgtotalbillsplit = 2131493325;
+			
+			// aapt resource value: 0x7f0c01ce
+			public const int Imgwaiter = 2131493326;
+			
+			// aapt resource value: 0x7f0c01cf
+			public const int LLpaymentstatus = 2131493327;
+			
+			// aapt resource value: 0x7f0c01d0
+			public const int LLsecret = 2131493328;
+			
+			// aapt resource value: 0x7f0c01d1
+			public const int LLsecretyCode = 2131493329;
+			
+			// aapt resource value: 0x7f0c01d2
+			public const int Lmainlay = 2131493330;
+			
+			// aapt resource value: 0x7f0c01d3
+			public const int Loader = 2131493331;
+			
+			// aapt resource value: 0x7f0c01d4
+			public const int btnBillingClosed = 2131493332;
+			
+			// aapt resource value: 0x7f0c01d5
+			public const int btnback = 2131493333;
+			
+			// aapt resource value: 0x7f0c01d6
+			public const int btncomfirm = 2131493334;
+			
+			// aapt resource value: 0x7f0c01d7
+			public const int btnconfirm = 2131493335;
+			
+			// aapt resource value: 0x7f0c01d8
+			public const int btnpayment = 2131493336;
+			
+			// aapt resource value: 0x7f0c01d9
+			public const int btnsignup = 2131493337;
+			
+			// aapt resource value: 0x7f0c01da
+			public const int cards_view_pager = 2131493338;
+			
+			// aapt resource value: 0x7f0c01db
+			public const int catlist = 2131493339;
+			
+			// aapt resource value: 0x7f0c01dc
+			public const int catname = 2131493340;
+			
+			// aapt resource value: 0x7f0c01dd
+			public const int cbtc = 2131493341;
+			
+			// aapt resource value: 0x7f0c01de
+			public const int ckbfoodtype = 2131493342;
+			
+			// aapt resource value: 0x7f0c01df
+			public const int condition = 2131493343;
+			
+			// aapt resource value: 0x7f0c01e0
+			public const int datetime = 2131493344;
+			
+			// aapt resource value: 0x7f0c01e1
+			public const int drawer = 2131493345;
+			
+			// aapt resource value: 0x7f0c01e2
+			public const int edtnote = 2131493346;
+			
+			// aapt resource value: 0x7f0c01e3
+			public const int edtpasscode = 2131493347;
+			
+			// aapt resource value: 0x7f0c01e4
+			public const int edtsearch = 2131493348;
+			
+			// aapt resource value: 0x7f0c01e5
+			public const int edttips = 2131493349;
+			
+			// aapt resource value: 0x7f0c01e6
+			public const int goback = 2131493350;
+			
+			// aapt resource value: 0x7f0c01e7
+			public const int grvOrder = 2131493351;
+			
+			// aapt resource value: 0x7f0c01e8
+			public const int header = 2131493352;
+			
+			// aapt resource value: 0x7f0c01e9
+			public const int icard = 2131493353;
+			
+			// aapt resource value: 0x7f0c01ea
+			public const int icash = 2131493354;
+			
+			// aapt resource value: 0x7f0c01eb
+			public const int imageView11 = 2131493355;
+			
+			// aapt resource value: 0x7f0c01ec
+			public const int imgbrand = 2131493356;
+			
+			// aapt resource value: 0x7f0c01ed
+			public const int imgclsebox = 2131493357;
+			
+			// aapt resource value: 0x7f0c01ee
+			public const int imgclsesplt = 2131493358;
+			
+			// aapt resource value: 0x7f0c01ef
+			public const int imgfood = 2131493359;
+			
+			// aapt resource value: 0x7f0c01f0
+			public const int imgfoodcart = 2131493360;
+			
+			// aapt resource value: 0x7f0c01f1
+			public const int imgfoodicon = 2131493361;
+			
+			// aapt resource value: 0x7f0c01f2
+			public const int imgheaderimg = 2131493362;
+			
+			// aapt resource value: 0x7f0c01f3
+			public const int imgitem = 2131493363;
+			
+			// aapt resource value: 0x7f0c01f4
+			public const int imgl = 2131493364;
+			
+			// aapt resource value: 0x7f0c01f5
+			public const int imgmenu = 2131493365;
+			
+			// aapt resource value: 0x7f0c01f6
+			public const int imgminus = 2131493366;
+			
+			// aapt resource value: 0x7f0c01f7
+			public const int imgpayment = 2131493367;
+			
+			// aapt resource value: 0x7f0c01f8
+			public const int imgpbackpayment = 2131493368;
+			
+			// aapt resource value: 0x7f0c01f9
+			public const int imgplus = 2131493369;
+			
+			// aapt resource value: 0x7f0c01fa
+			public const int imgproceedpaymentlogo = 2131493370;
+			
+			// aapt resource value: 0x7f0c01fb
+			public const int imgrightmenutop = 2131493371;
+			
+			// aapt resource value: 0x7f0c01fc
+			public const int imgsavesplt = 2131493372;
+			
+			// aapt resource value: 0x7f0c01fd
+			public const int imgsearch = 2131493373;
+			
+			// aapt resource value: 0x7f0c01fe
+			public const int imgtitlehome = 2131493374;
+			
+			// aapt resource value: 0x7f0c01ff
+			public const int imgverify = 2131493375;
+			
+			// aapt resource value: 0x7f0c0200
+			public const int imgverticalthird = 2131493376;
+			
+			// aapt resource value: 0x7f0c0201
+			public const int itemtotal = 2131493377;
+			
+			// aapt resource value: 0x7f0c0202
+			public const int iv_back = 2131493378;
+			
+			// aapt resource value: 0x7f0c0203
+			public const int iv_restaurantlogo = 2131493379;
+			
+			// aapt resource value: 0x7f0c0204
+			public const int layout_progressid = 2131493380;
+			
+			// aapt resource value: 0x7f0c0205
+			public const int lblayout1total = 2131493381;
+			
+			// aapt resource value: 0x7f0c0206
+			public const int lblordertotal = 2131493382;
+			
+			// aapt resource value: 0x7f0c0207
+			public const int lblordertotal1 = 2131493383;
+			
+			// aapt resource value: 0x7f0c0208
+			public const int lblsubtotal1 = 2131493384;
+			
+			// aapt resource value: 0x7f0c0209
+			public const int lbltip = 2131493385;
+			
+			// aapt resource value: 0x7f0c020a
+			public const int lbltotal1 = 2131493386;
+			
+			// aapt resource value: 0x7f0c020b
+			public const int lblwelcomemsg = 2131493387;
+			
+			// aapt resource value: 0x7f0c020c
+			public const int linearLayoutcart = 2131493388;
+			
+			// aapt resource value: 0x7f0c020d
+			public const int listViewspltitems = 2131493389;
+			
+			// aapt resource value: 0x7f0c020e
+			public const int listitem = 2131493390;
+			
+			// aapt resource value: 0x7f0c020f
+			public const int listordertax = 2131493391;
+			
+			// aapt resource value: 0x7f0c0210
+			public const int listsideorder = 2131493392;
+			
+			// aapt resource value: 0x7f0c0211
+			public const int llprogress = 2131493393;
+			
+			// aapt resource value: 0x7f0c0212
+			public const int lmainlay = 2131493394;
+			
+			// aapt resource value: 0x7f0c0213
+			public const int lnaddpreference = 2131493395;
+			
+			// aapt resource value: 0x7f0c0214
+			public const int lnbottom = 2131493396;
+			
+			// aapt resource value: 0x7f0c0215
+			public const int lnface = 2131493397;
+			
+			// aapt resource value: 0x7f0c0216
+			public const int lngetstarted = 2131493398;
+			
+			// aapt resource value: 0x7f0c0217
+			public const int lnorder = 2131493399;
+			
+			// aapt resource value: 0x7f0c0218
+			public const int loadr = 2131493400;
+			
+			// aapt resource value: 0x7f0c0219
+			public const int lprice = 2131493401;
+			
+			// aapt resource value: 0x7f0c021a
+			public const int lsfilter = 2131493402;
+			
+			// aapt resource value: 0x7f0c021b
+			public const int lsideorderheader = 2131493403;
+			
+			// aapt resource value: 0x7f0c021c
+			public const int lsideorderlayout = 2131493404;
+			
+			// aapt resource value: 0x7f0c021d
+			public const int lsmenu = 2131493405;
+			
+			// aapt resource value: 0x7f0c021e
+			public const int lstsubsupplement = 2131493406;
+			
+			// aapt resource value: 0x7f0c021f
+			public const int lsupplimentorylayout = 2131493407;
+			
+			// aapt resource value: 0x7f0c0220
+			public const int lsupplyheader = 2131493408;
+			
+			// aapt resource value: 0x7f0c0221
+			public const int lsuppymain = 2131493409;
+			
+			// aapt resource value: 0x7f0c0222
+			public const int mainheader = 2131493410;
+			
+			// aapt resource value: 0x7f0c0223
+			public const int mainscrollview = 2131493411;
+			
+			// aapt resource value: 0x7f0c0224
+			public const int navsearch = 2131493412;
+			
+			// aapt resource value: 0x7f0c0225
+			public const int noofitem = 2131493413;
+			
+			// aapt resource value: 0x7f0c0226
+			public const int overlay = 2131493414;
+			
+			// aapt resource value: 0x7f0c0227
+			public const int paymentitems = 2131493415;
+			
+			// aapt resource value: 0x7f0c0228
+			public const int paymentscreen2minus = 2131493416;
+			
+			// aapt resource value: 0x7f0c0229
+			public const int paymentscreen2plus = 2131493417;
+			
+			// aapt resource value: 0x7f0c022a
+			public const int paymentscreen3minus = 2131493418;
+			
+			// aapt resource value: 0x7f0c022b
+			public const int paymentscreen3plus = 2131493419;
+			
+			// aapt resource value: 0x7f0c022c
+			public const int pgmain = 2131493420;
+			
+			// aapt resource value: 0x7f0c022d
+			public const int progressBarLayout = 2131493421;
+			
+			// aapt resource value: 0x7f0c022e
+			public const int progressview = 2131493422;
+			
+			// aapt resource value: 0x7f0c022f
+			public const int rbemail = 2131493423;
+			
+			// aapt resource value: 0x7f0c0230
+			public const int rbphone = 2131493424;
+			
+			// aapt resource value: 0x7f0c0231
+			public const int rbtncard = 2131493425;
+			
+			// aapt resource value: 0x7f0c0232
+			public const int rbtncash = 2131493426;
+			
+			// aapt resource value: 0x7f0c0233
+			public const int rdocard = 2131493427;
+			
+			// aapt resource value: 0x7f0c0234
+			public const int rdocash = 2131493428;
+			
+			// aapt resource value: 0x7f0c0235
+			public const int resendcode = 2131493429;
+			
+			// aapt resource value: 0x7f0c0236
+			public const int rowCheckBox = 2131493430;
+			
+			// aapt resource value: 0x7f0c0237
+			public const int searchbox = 2131493431;
+			
+			// aapt resource value: 0x7f0c0238
+			public const int settings5 = 2131493432;
+			
+			// aapt resource value: 0x7f0c0239
+			public const int str1 = 2131493433;
+			
+			// aapt resource value: 0x7f0c023a
+			public const int str2 = 2131493434;
+			
+			// aapt resource value: 0x7f0c023b
+			public const int str3 = 2131493435;
+			
+			// aapt resource value: 0x7f0c023c
+			public const int str4 = 2131493436;
+			
+			// aapt resource value: 0x7f0c023d
+			public const int str5 = 2131493437;
+			
+			// aapt resource value: 0x7f0c023e
+			public const int tableLayout1 = 2131493438;
+			
+			// aapt resource value: 0x7f0c023f
+			public const int total = 2131493439;
+			
+			// aapt resource value: 0x7f0c0240
+			public const int treer = 2131493440;
+			
+			// aapt resource value: 0x7f0c0241
+			public const int tvv = 2131493441;
+			
+			// aapt resource value: 0x7f0c0242
+			public const int txtamount = 2131493442;
+			
+			// aapt resource value: 0x7f0c0243
+			public const int txtbranchname = 2131493443;
+			
+			// aapt resource value: 0x7f0c0244
+			public const int txtcancel = 2131493444;
+			
+			// aapt resource value: 0x7f0c0245
+			public const int txtcategiory = 2131493445;
+			
+			// aapt resource value: 0x7f0c0246
+			public const int txtclear = 2131493446;
+			
+			// aapt resource value: 0x7f0c0247
+			public const int txtcode = 2131493447;
+			
+			// aapt resource value: 0x7f0c0248
+			public const int txteditotp = 2131493448;
+			
+			// aapt resource value: 0x7f0c0249
+			public const int txtfoodname = 2131493449;
+			
+			// aapt resource value: 0x7f0c024a
+			public const int txtgrosstotal = 2131493450;
+			
+			// aapt resource value: 0x7f0c024b
+			public const int txtitemname = 2131493451;
+			
+			// aapt resource value: 0x7f0c024c
+			public const int txtitemprice = 2131493452;
+			
+			// aapt resource value: 0x7f0c024d
+			public const int txtitemqty = 2131493453;
+			
+			// aapt resource value: 0x7f0c024e
+			public const int txtnamemodifier = 2131493454;
+			
+			// aapt resource value: 0x7f0c024f
+			public const int txtnameprice = 2131493455;
+			
+			// aapt resource value: 0x7f0c0250
+			public const int txtnumber = 2131493456;
+			
+			// aapt resource value: 0x7f0c0251
+			public const int txtperson = 2131493457;
+			
+			// aapt resource value: 0x7f0c0252
+			public const int txtphone = 2131493458;
+			
+			// aapt resource value: 0x7f0c0253
+			public const int txtqty1 = 2131493459;
+			
+			// aapt resource value: 0x7f0c0254
+			public const int txtrestaurantname = 2131493460;
+			
+			// aapt resource value: 0x7f0c0255
+			public const int txtresult = 2131493461;
+			
+			// aapt resource value: 0x7f0c0256
+			public const int txtsearch = 2131493462;
+			
+			// aapt resource value: 0x7f0c0257
+			public const int txtsecretcode = 2131493463;
+			
+			// aapt resource value: 0x7f0c0258
+			public const int txtsidemenuprice = 2131493464;
+			
+			// aapt resource value: 0x7f0c0259
+			public const int txtspecaillabelview = 2131493465;
+			
+			// aapt resource value: 0x7f0c025a
+			public const int txtsubtotal = 2131493466;
+			
+			// aapt resource value: 0x7f0c025b
+			public const int txtsubtotalprice = 2131493467;
+			
+			// aapt resource value: 0x7f0c025c
+			public const int txtsupplemntname = 2131493468;
+			
+			// aapt resource value: 0x7f0c025d
+			public const int txttablename = 2131493469;
+			
+			// aapt resource value: 0x7f0c025e
+			public const int txttaxamount = 2131493470;
+			
+			// aapt resource value: 0x7f0c025f
+			public const int txttaxname = 2131493471;
+			
+			// aapt resource value: 0x7f0c0260
+			public const int txttreev = 2131493472;
+			
+			// aapt resource value: 0x7f0c0261
+			public const int waiter = 2131493473;
 			
 			static Id() {
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();

@@ -334,6 +334,93 @@ namespace LanmeMex {
             // aapt resource value: 0x7f04006c
             public const int Welcome = 2130968684;
             
+            // aapt resource value: 0x7f04006d
+            public const int Filter = 2130968685;
+            
+            // aapt resource value: 0x7f04006e
+            public const int QRscanresult = 2130968686;
+            
+            // aapt resource value: 0x7f04006f
+            public const int Tutorialimage = 2130968687;
+            
+            // aapt resource value: 0x7f040070
+            public const int addtip = 2130968688;
+            
+            // aapt resource value: 0x7f040071
+            public const int adpORDERHISTORY = 2130968689;
+            
+            // aapt resource value: 0x7f040072
+            public const int adpORDERHISTORYfinal = 2130968690;
+            
+            // aapt resource value: 0x7f040073
+            public const int adpfilterfoodtype = 2130968691;
+            
+            // aapt resource value: 0x7f040074
+            public const int adpmainmenusubcategory = 2130968692;
+            
+            // aapt resource value: 0x7f040075
+            public const int adpmenuhome = 2130968693;
+            
+            // aapt resource value: 0x7f040076
+            public const int adpmodifier = 2130968694;
+            
+            // aapt resource value: 0x7f040077
+            public const int adpmodifiersub = 2130968695;
+            
+            // aapt resource value: 0x7f040078
+            public const int custommenu = 2130968696;
+            
+            // aapt resource value: 0x7f040079
+            public const int emailpopup = 2130968697;
+            
+            // aapt resource value: 0x7f04007a
+            public const int feedbackpopup = 2130968698;
+            
+            // aapt resource value: 0x7f04007b
+            public const int filtersplititems = 2130968699;
+            
+            // aapt resource value: 0x7f04007c
+            public const int itemDetails = 2130968700;
+            
+            // aapt resource value: 0x7f04007d
+            public const int linearordertax = 2130968701;
+            
+            // aapt resource value: 0x7f04007e
+            public const int linearpaymentitem = 2130968702;
+            
+            // aapt resource value: 0x7f04007f
+            public const int linearpersonpayemnt = 2130968703;
+            
+            // aapt resource value: 0x7f040080
+            public const int linearsideorder = 2130968704;
+            
+            // aapt resource value: 0x7f040081
+            public const int linearsplititems = 2130968705;
+            
+            // aapt resource value: 0x7f040082
+            public const int listoptionsdialog = 2130968706;
+            
+            // aapt resource value: 0x7f040083
+            public const int mainmenu = 2130968707;
+            
+            // aapt resource value: 0x7f040084
+            public const int orderhistory = 2130968708;
+            
+            // aapt resource value: 0x7f040085
+            public const int orderhistorydetail = 2130968709;
+            
+            // aapt resource value: 0x7f040086
+            public const int popuppreference = 2130968710;
+            
+            // aapt resource value: 0x7f040087
+            public const int success_page = 2130968711;
+            
+            // aapt resource value: 0x7f040088
+            public const int tips = 2130968712;
+            
+            // aapt resource value: 0x7f040089
+            public const int tipspopup = 2130968713;
+            
             static Layout() {
                 global::Android.Runtime.ResourceIdManager.UpdateIdValues();
             }

@@ -798,6 +798,336 @@ namespace LanmeMex {
 			/// </summary>
 			private Styleable() {
 			}
+			
+			public static int[] ActionBar;
+			
+			public static int[] ActionBarLayout;
+			
+			public static int[] ActionMenuItemView;
+			
+			public static int[] ActionMode;
+			
+			public static int[] ActivityChooserView;
+			
+			public static int[] AlertDialog;
+			
+			public static int[] AnimatedStateListDrawableCompat;
+			
+			public static int[] AnimatedStateListDrawableItem;
+			
+			public static int[] AnimatedStateListDrawableTransition;
+			
+			public static int[] AppBarLayout;
+			
+			public static int[] AppBarLayoutStates;
+			
+			public static int[] AppBarLayout_Layout;
+			
+			public static int[] AppCompatImageView;
+			
+			public static int[] AppCompatSeekBar;
+			
+			public static int[] AppCompatTextHelper;
+			
+			public static int[] AppCompatTextView;
+			
+			public static int[] AppCompatTheme;
+			
+			public static int[] BottomAppBar;
+			
+			public static int[] BottomNavigationView;
+			
+			public static int[] BottomSheetBehavior_Layout;
+			
+			public static int[] ButtonBarLayout;
+			
+			public static int[] CardView;
+			
+			public static int[] Chip;
+			
+			public static int[] ChipGroup;
+			
+			public static int[] CollapsingToolbarLayout;
+			
+			public static int[] CollapsingToolbarLayout_Layout;
+			
+			public static int[] ColorStateListItem;
+			
+			public static int[] CompoundButton;
+			
+			public static int[] CoordinatorLayout;
+			
+			public static int[] CoordinatorLayout_Layout;
+			
+			public static int[] DesignTheme;
+			
+			public static int[] DrawerArrowToggle;
+			
+			public static int[] FloatingActionButton;
+			
+			public static int[] FloatingActionButton_Behavior_Layout;
+			
+			public static int[] FlowLayout;
+			
+			public static int[] FontFamily;
+			
+			public static int[] FontFamilyFont;
+			
+			public static int[] ForegroundLinearLayout;
+			
+			public static int[] GradientColor;
+			
+			public static int[] GradientColorItem;
+			
+			public static int[] LinearLayoutCompat;
+			
+			public static int[] LinearLayoutCompat_Layout;
+			
+			public static int[] ListPopupWindow;
+			
+			public static int[] LoadingImageView;
+			
+			public static int[] MaterialButton;
+			
+			public static int[] MaterialCardView;
+			
+			public static int[] MaterialComponentsTheme;
+			
+			public static int[] MenuGroup;
+			
+			public static int[] MenuItem;
+			
+			public static int[] MenuView;
+			
+			public static int[] NavigationView;
+			
+			public static int[] PopupWindow;
+			
+			public static int[] PopupWindowBackgroundState;
+			
+			public static int[] RecycleListView;
+			
+			public static int[] RecyclerView;
+			
+			public static int[] ScrimInsetsFrameLayout;
+			
+			public static int[] ScrollingViewBehavior_Layout;
+			
+			public static int[] SearchView;
+			
+			public static int[] SignInButton;
+			
+			public static int[] Snackbar;
+			
+			public static int[] SnackbarLayout;
+			
+			public static int[] Spinner;
+			
+			public static int[] StateListDrawable;
+			
+			public static int[] StateListDrawableItem;
+			
+			public static int[] SwitchCompat;
+			
+			public static int[] TabItem;
+			
+			public static int[] TabLayout;
+			
+			public static int[] TextAppearance;
+			
+			public static int[] TextInputLayout;
+			
+			public static int[] ThemeEnforcement;
+			
+			public static int[] Toolbar;
+			
+			public static int[] TreeView;
+			
+			public static int[] View;
+			
+			public static int[] ViewBackgroundHelper;
+			
+			public static int[] ViewStubCompat;
+			
+			// aapt resource value: 2
+			public static int ColorStateListItem_alpha = 2;
+			
+			// aapt resource value: 1
+			public static int ColorStateListItem_android_alpha = 1;
+			
+			// aapt resource value: 0
+			public static int ColorStateListItem_android_color = 0;
+			
+			// aapt resource value: 0
+			public static int CoordinatorLayout_Layout_android_layout_gravity = 0;
+			
+			// aapt resource value: 1
+			public static int CoordinatorLayout_Layout_layout_anchor = 1;
+			
+			// aapt resource value: 2
+			public static int CoordinatorLayout_Layout_layout_anchorGravity = 2;
+			
+			// aapt resource value: 3
+			public static int CoordinatorLayout_Layout_layout_behavior = 3;
+			
+			// aapt resource value: 4
+			public static int CoordinatorLayout_Layout_layout_dodgeInsetEdges = 4;
+			
+			// aapt resource value: 5
+			public static int CoordinatorLayout_Layout_layout_insetEdge = 5;
+			
+			// aapt resource value: 6
+			public static int CoordinatorLayout_Layout_layout_keyline = 6;
+			
+			// aapt resource value: 0
+			public static int CoordinatorLayout_keylines = 0;
+			
+			// aapt resource value: 1
+			public static int CoordinatorLayout_statusBarBackground = 1;
+			
+			// aapt resource value: 0
+			public static int FontFamilyFont_android_font = 0;
+			
+			// aapt resource value: 2
+			public static int FontFamilyFont_android_fontStyle = 2;
+			
+			// aapt resource value: 4
+			public static int FontFamilyFont_android_fontVariationSettings = 4;
+			
+			// aapt resource value: 1
+			public static int FontFamilyFont_android_fontWeight = 1;
+			
+			// aapt resource value: 3
+			public static int FontFamilyFont_android_ttcIndex = 3;
+			
+			// aapt resource value: 5
+			public static int FontFamilyFont_font = 5;
+			
+			// aapt resource value: 6
+			public static int FontFamilyFont_fontStyle = 6;
+			
+			// aapt resource value: 7
+			public static int FontFamilyFont_fontVariationSettings = 7;
+			
+			// aapt resource value: 8
+			public static int FontFamilyFont_fontWeight = 8;
+			
+			// aapt resource value: 9
+			public static int FontFamilyFont_ttcIndex = 9;
+			
+			// aapt resource value: 0
+			public static int FontFamily_fontProviderAuthority = 0;
+			
+			// aapt resource value: 1
+			public static int FontFamily_fontProviderCerts = 1;
+			
+			// aapt resource value: 2
+			public static int FontFamily_fontProviderFetchStrategy = 2;
+			
+			// aapt resource value: 3
+			public static int FontFamily_fontProviderFetchTimeout = 3;
+			
+			// aapt resource value: 4
+			public static int FontFamily_fontProviderPackage = 4;
+			
+			// aapt resource value: 5
+			public static int FontFamily_fontProviderQuery = 5;
+			
+			// aapt resource value: 0
+			public static int GradientColorItem_android_color = 0;
+			
+			// aapt resource value: 1
+			public static int GradientColorItem_android_offset = 1;
+			
+			// aapt resource value: 6
+			public static int GradientColor_android_centerColor = 6;
+			
+			// aapt resource value: 3
+			public static int GradientColor_android_centerX = 3;
+			
+			// aapt resource value: 4
+			public static int GradientColor_android_centerY = 4;
+			
+			// aapt resource value: 1
+			public static int GradientColor_android_endColor = 1;
+			
+			// aapt resource value: 10
+			public static int GradientColor_android_endX = 10;
+			
+			// aapt resource value: 11
+			public static int GradientColor_android_endY = 11;
+			
+			// aapt resource value: 5
+			public static int GradientColor_android_gradientRadius = 5;
+			
+			// aapt resource value: 0
+			public static int GradientColor_android_startColor = 0;
+			
+			// aapt resource value: 8
+			public static int GradientColor_android_startX = 8;
+			
+			// aapt resource value: 9
+			public static int GradientColor_android_startY = 9;
+			
+			// aapt resource value: 7
+			public static int GradientColor_android_tileMode = 7;
+			
+			// aapt resource value: 2
+			public static int GradientColor_android_type = 2;
+			
+			// aapt resource value: 1
+			public static int RecyclerView_android_descendantFocusability = 1;
+			
+			// aapt resource value: 0
+			public static int RecyclerView_android_orientation = 0;
+			
+			// aapt resource value: 2
+			public static int RecyclerView_fastScrollEnabled = 2;
+			
+			// aapt resource value: 3
+			public static int RecyclerView_fastScrollHorizontalThumbDrawable = 3;
+			
+			// aapt resource value: 4
+			public static int RecyclerView_fastScrollHorizontalTrackDrawable = 4;
+			
+			// aapt resource value: 5
+			public static int RecyclerView_fastScrollVerticalThumbDrawable = 5;
+			
+			// aapt resource value: 6
+			public static int RecyclerView_fastScrollVerticalTrackDrawable = 6;
+			
+			// aapt resource value: 7
+			public static int RecyclerView_layoutManager = 7;
+			
+			// aapt resource value: 8
+			public static int RecyclerView_reverseLayout = 8;
+			
+			// aapt resource value: 9
+			public static int RecyclerView_spanCount = 9;
+			
+			// aapt resource value: 10
+			public static int RecyclerView_stackFromEnd = 10;
+			
+			// aapt resource value: 0
+			public static int TreeView_head_margin = 0;
+			
+			// aapt resource value: 1
+			public static int TreeView_maxLevel = 1;
+			
+			// aapt resource value: 2
+			public static int TreeView_node_margin = 2;
+			
+			// aapt resource value: 3
+			public static int TreeView_trace_color = 3;
+			
+			// aapt resource value: 4
+			public static int TreeView_trace_margin = 4;
+			
+			// aapt resource value: 5
+			public static int TreeView_trace_visibility = 5;
+			
+			// aapt resource value: 6
+			public static int TreeView_trace_width = 6;
 		}
 	}
 }

@@ -284,6 +284,18 @@ namespace LanmeMex {
 			// aapt resource value: 0x7f05000f
 			public const int design_snackbar_out = 2131034127;
 			
+			// aapt resource value: 0x7f050010
+			public const int animation1 = 2131034128;
+			
+			// aapt resource value: 0x7f050011
+			public const int animation2 = 2131034129;
+			
+			// aapt resource value: 0x7f050012
+			public const int slideinleft = 2131034130;
+			
+			// aapt resource value: 0x7f050013
+			public const int slideinright = 2131034131;
+			
 			static Animation() {
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
 			}
@@ -329,6 +341,307 @@ namespace LanmeMex {
 			}
 			
 			private Animator() {
+			}
+		}
+		
+		public partial class Attribute {
+			
+			// aapt resource value: 0x7f010000
+			public const int head_margin = 2130771968;
+			
+			// aapt resource value: 0x7f010001
+			public const int maxLevel = 2130771969;
+			
+			// aapt resource value: 0x7f010002
+			public const int node_margin = 2130771970;
+			
+			// aapt resource value: 0x7f010003
+			public const int trace_color = 2130771971;
+			
+			// aapt resource value: 0x7f010004
+			public const int trace_margin = 2130771972;
+			
+			// aapt resource value: 0x7f010005
+			public const int trace_visibility = 2130771973;
+			
+			// aapt resource value: 0x7f010006
+			public const int trace_width = 2130771974;
+			
+			// aapt resource value: 0x7f01000d
+			public const int fastScrollEnabled = 2130771981;
+			
+			// aapt resource value: 0x7f01000e
+			public const int fastScrollHorizontalThumbDrawable = 2130771982;
+			
+			// aapt resource value: 0x7f01000f
+			public const int fastScrollHorizontalTrackDrawable = 2130771983;
+			
+			// aapt resource value: 0x7f010010
+			public const int fastScrollVerticalThumbDrawable = 2130771984;
+			
+			// aapt resource value: 0x7f010011
+			public const int fastScrollVerticalTrackDrawable = 2130771985;
+			
+			// aapt resource value: 0x7f010012
+			public const int layoutManager = 2130771986;
+			
+			// aapt resource value: 0x7f010013
+			public const int reverseLayout = 2130771987;
+			
+			// aapt resource value: 0x7f010014
+			public const int spanCount = 2130771988;
+			
+			// aapt resource value: 0x7f010015
+			public const int stackFromEnd = 2130771989;
+			
+			// aapt resource value: 0x7f0101d6
+			public const int keylines = 2130772438;
+			
+			// aapt resource value: 0x7f0101d7
+			public const int statusBarBackground = 2130772439;
+			
+			// aapt resource value: 0x7f0101d8
+			public const int layout_anchor = 2130772440;
+			
+			// aapt resource value: 0x7f0101d9
+			public const int layout_anchorGravity = 2130772441;
+			
+			// aapt resource value: 0x7f0101da
+			public const int layout_behavior = 2130772442;
+			
+			// aapt resource value: 0x7f0101db
+			public const int layout_dodgeInsetEdges = 2130772443;
+			
+			// aapt resource value: 0x7f0101dc
+			public const int layout_insetEdge = 2130772444;
+			
+			// aapt resource value: 0x7f0101dd
+			public const int layout_keyline = 2130772445;
+			
+			// aapt resource value: 0x7f0101de
+			public const int alpha = 2130772446;
+			
+			// aapt resource value: 0x7f0101df
+			public const int fontProviderAuthority = 2130772447;
+			
+			// aapt resource value: 0x7f0101e0
+			public const int fontProviderCerts = 2130772448;
+			
+			// aapt resource value: 0x7f0101e1
+			public const int fontProviderFetchStrategy = 2130772449;
+			
+			// aapt resource value: 0x7f0101e2
+			public const int fontProviderFetchTimeout = 2130772450;
+			
+			// aapt resource value: 0x7f0101e3
+			public const int fontProviderPackage = 2130772451;
+			
+			// aapt resource value: 0x7f0101e4
+			public const int fontProviderQuery = 2130772452;
+			
+			// aapt resource value: 0x7f0101e5
+			public const int font = 2130772453;
+			
+			// aapt resource value: 0x7f0101e6
+			public const int fontStyle = 2130772454;
+			
+			// aapt resource value: 0x7f0101e7
+			public const int fontVariationSettings = 2130772455;
+			
+			// aapt resource value: 0x7f0101e8
+			public const int fontWeight = 2130772456;
+			
+			// aapt resource value: 0x7f0101e9
+			public const int ttcIndex = 2130772457;
+			
+			// aapt resource value: 0x7f0101ea
+			public const int coordinatorLayoutStyle = 2130772458;
+			
+			static Attribute() {
+				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
+			}
+			
+			private Attribute() {
+			}
+		}
+		
+		public partial class Color {
+			
+			// aapt resource value: 0x7f0b0000
+			public const int notification_action_color_filter = 2131427328;
+			
+			// aapt resource value: 0x7f0b0001
+			public const int notification_icon_bg_color = 2131427329;
+			
+			// aapt resource value: 0x7f0b0002
+			public const int ripple_material_light = 2131427330;
+			
+			// aapt resource value: 0x7f0b0003
+			public const int secondary_text_default_material_light = 2131427331;
+			
+			static Color() {
+				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
+			}
+			
+			private Color() {
+			}
+		}
+		
+		public partial class Dimension {
+			
+			// aapt resource value: 0x7f0d0000
+			public const int compat_button_inset_horizontal_material = 2131558400;
+			
+			// aapt resource value: 0x7f0d0001
+			public const int compat_button_inset_vertical_material = 2131558401;
+			
+			// aapt resource value: 0x7f0d0002
+			public const int compat_button_padding_horizontal_material = 2131558402;
+			
+			// aapt resource value: 0x7f0d0003
+			public const int compat_button_padding_vertical_material = 2131558403;
+			
+			// aapt resource value: 0x7f0d0004
+			public const int compat_control_corner_material = 2131558404;
+			
+			// aapt resource value: 0x7f0d0005
+			public const int compat_notification_large_icon_max_height = 2131558405;
+			
+			// aapt resource value: 0x7f0d0006
+			public const int compat_notification_large_icon_max_width = 2131558406;
+			
+			// aapt resource value: 0x7f0d0007
+			public const int fastscroll_default_thickness = 2131558407;
+			
+			// aapt resource value: 0x7f0d0008
+			public const int fastscroll_margin = 2131558408;
+			
+			// aapt resource value: 0x7f0d0009
+			public const int fastscroll_minimum_range = 2131558409;
+			
+			// aapt resource value: 0x7f0d000a
+			public const int item_touch_helper_max_drag_scroll_per_frame = 2131558410;
+			
+			// aapt resource value: 0x7f0d000b
+			public const int item_touch_helper_swipe_escape_max_velocity = 2131558411;
+			
+			// aapt resource value: 0x7f0d000c
+			public const int item_touch_helper_swipe_escape_velocity = 2131558412;
+			
+			// aapt resource value: 0x7f0d000d
+			public const int notification_action_icon_size = 2131558413;
+			
+			// aapt resource value: 0x7f0d000e
+			public const int notification_action_text_size = 2131558414;
+			
+			// aapt resource value: 0x7f0d000f
+			public const int notification_big_circle_margin = 2131558415;
+			
+			// aapt resource value: 0x7f0d0010
+			public const int notification_content_margin_start = 2131558416;
+			
+			// aapt resource value: 0x7f0d0011
+			public const int notification_large_icon_height = 2131558417;
+			
+			// aapt resource value: 0x7f0d0012
+			public const int notification_large_icon_width = 2131558418;
+			
+			// aapt resource value: 0x7f0d0013
+			public const int notification_main_column_padding_top = 2131558419;
+			
+			// aapt resource value: 0x7f0d0014
+			public const int notification_media_narrow_margin = 2131558420;
+			
+			// aapt resource value: 0x7f0d0015
+			public const int notification_right_icon_size = 2131558421;
+			
+			// aapt resource value: 0x7f0d0016
+			public const int notification_right_side_padding_top = 2131558422;
+			
+			// aapt resource value: 0x7f0d0017
+			public const int notification_small_icon_background_padding = 2131558423;
+			
+			// aapt resource value: 0x7f0d0018
+			public const int notification_small_icon_size_as_large = 2131558424;
+			
+			// aapt resource value: 0x7f0d0019
+			public const int notification_subtext_size = 2131558425;
+			
+			// aapt resource value: 0x7f0d001a
+			public const int notification_top_pad = 2131558426;
+			
+			// aapt resource value: 0x7f0d001b
+			public const int notification_top_pad_large_text = 2131558427;
+			
+			static Dimension() {
+				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
+			}
+			
+			private Dimension() {
+			}
+		}
+		
+		public partial class Style {
+			
+			// aapt resource value: 0x7f0e0000
+			public const int AlertDialogCustom = 2131623936;
+			
+			// aapt resource value: 0x7f0e0001
+			public const int AlertDialogTheme = 2131623937;
+			
+			// aapt resource value: 0x7f0e0002
+			public const int CustomAlertDialog = 2131623938;
+			
+			// aapt resource value: 0x7f0e0003
+			public const int CustomDialog = 2131623939;
+			
+			// aapt resource value: 0x7f0e0004
+			public const int DialogSlideAnim1 = 2131623940;
+			
+			// aapt resource value: 0x7f0e0005
+			public const int MyAlertDialogStyle = 2131623941;
+			
+			// aapt resource value: 0x7f0e0006
+			public const int MyAlertDialogStyleSingleStyle = 2131623942;
+			
+			// aapt resource value: 0x7f0e0007
+			public const int MyMaterialTheme_Base = 2131623943;
+			
+			// aapt resource value: 0x7f0e0008
+			public const int MyTheme = 2131623944;
+			
+			// aapt resource value: 0x7f0e0009
+			public const int TextAppearance_Compat_Notification = 2131623945;
+			
+			// aapt resource value: 0x7f0e000a
+			public const int TextAppearance_Compat_Notification_Info = 2131623946;
+			
+			// aapt resource value: 0x7f0e000b
+			public const int TextAppearance_Compat_Notification_Line2 = 2131623947;
+			
+			// aapt resource value: 0x7f0e000c
+			public const int TextAppearance_Compat_Notification_Time = 2131623948;
+			
+			// aapt resource value: 0x7f0e000d
+			public const int TextAppearance_Compat_Notification_Title = 2131623949;
+			
+			// aapt resource value: 0x7f0e000e
+			public const int TransparentDialog = 2131623950;
+			
+			// aapt resource value: 0x7f0e000f
+			public const int Widget_Compat_NotificationActionContainer = 2131623951;
+			
+			// aapt resource value: 0x7f0e0010
+			public const int Widget_Compat_NotificationActionText = 2131623952;
+			
+			// aapt resource value: 0x7f0e0011
+			public const int Widget_Support_CoordinatorLayout = 2131623953;
+			
+			static Style() {
+				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
+			}
+			
+			private Style() {
 			}
 		}
 	}
