@@ -1,0 +1,174 @@
+// Stands in for the restaurant's PHP web service: the HTTP side (listener, PHP-style query, JSON replies, placeholder image).
+using System;
+using System.Buffers.Binary;
+using System.Collections.Generic;
+using System.Globalization;
+using System.IO;
+using System.IO.Compression;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Text;
+using System.Threading.Tasks;
+using Newtonsoft.Json;
+
+namespace WebService
+{
+    public sealed class Server : IDisposable
+    {
+        static readonly byte[] Png = MakePng();
+        static readonly JsonSerializerSettings Json = new JsonSerializerSettings { Converters = { new IntAsString() } };
+        readonly HttpListener listener = new HttpListener();
+        readonly List<string> log = new List<string>();
+        readonly Endpoints endpoints;
+
+        public string BaseUrl { get; }
+        public string ServiceUrl => BaseUrl + "app/webservice/";
+        public Store Data { get; }
+        public IReadOnlyList<string> Log { get { lock (log) return log.ToArray(); } }
+
+        Server(int port, string seedPath)
+        {
+            Data = Store.Load(seedPath);
+            BaseUrl = "http://127.0.0.1:" + port + "/";
+            endpoints = new Endpoints(Data, BaseUrl, Print);
+            listener.Prefixes.Add(BaseUrl);
+            listener.Start();
+            Accept();
+        }
+
+        public static Server Start(int port = 0, string seedPath = null)
+        {
+            if (port == 0)
+            {
+                var probe = new TcpListener(IPAddress.Loopback, 0);
+                probe.Start();
+                port = ((IPEndPoint)probe.LocalEndpoint).Port;
+                probe.Stop();
+            }
+            return new Server(port, seedPath ?? Path.Combine(AppContext.BaseDirectory, "seed.json"));
+        }
+
+        public void Dispose() => listener.Close();
+
+        void Print(string line)
+        {
+            lock (log) log.Add(line);
+            Console.WriteLine(line);
+        }
+
+        async void Accept()
+        {
+            while (listener.IsListening)
+            {
+                HttpListenerContext c;
+                try { c = await listener.GetContextAsync(); }
+                catch (Exception) { return; }
+                _ = Task.Run(() => Handle(c));
+            }
+        }
+
+        void Handle(HttpListenerContext c)
+        {
+            var path = c.Request.Url.AbsolutePath;
+            var res = c.Response;
+            byte[] body;
+            if (path.StartsWith("/images/"))
+            {
+                res.ContentType = "image/png";
+                body = Png;
+            }
+            else
+            {
+                object reply;
+                var name = path.StartsWith("/app/webservice/") && path.EndsWith(".php") ? path[16..^4] : path.StartsWith("/staff/") ? "staff_" + path[7..] : "";
+                var method = c.Request.HttpMethod == "GET" ? typeof(Endpoints).GetMethod(name, BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly) : null;
+                lock (Data)
+                {
+                    try
+                    {
+                        reply = method?.Invoke(endpoints, new object[] { new Query(c.Request.RawUrl) });
+                        if (method == null)
+                        {
+                            res.StatusCode = 404;
+                            reply = new { error = "unknown request " + c.Request.HttpMethod + " " + path };
+                        }
+                        body = Encoding.UTF8.GetBytes(JsonConvert.SerializeObject(reply, Json));
+                    }
+                    catch (Exception e)
+                    {
+                        var error = (e as TargetInvocationException)?.InnerException ?? e;
+                        res.StatusCode = 500;
+                        body = Encoding.UTF8.GetBytes(JsonConvert.SerializeObject(new { error = error.Message }));
+                        Print("Error in " + path + ": " + error);
+                    }
+                }
+                res.ContentType = "application/json; charset=utf-8";
+            }
+            res.ContentLength64 = body.Length;
+            res.OutputStream.Write(body, 0, body.Length);
+            res.Close();
+        }
+
+        static byte[] MakePng()
+        {
+            var png = new MemoryStream();
+            png.Write(new byte[] { 137, 80, 78, 71, 13, 10, 26, 10 });
+            Chunk(png, "IHDR", new byte[] { 0, 0, 0, 1, 0, 0, 0, 1, 8, 0, 0, 0, 0 });
+            var pixels = new MemoryStream();
+            using (var z = new ZLibStream(pixels, CompressionLevel.Optimal)) z.Write(new byte[] { 0, 255 });
+            Chunk(png, "IDAT", pixels.ToArray());
+            Chunk(png, "IEND", new byte[0]);
+            return png.ToArray();
+        }
+
+        static void Chunk(Stream s, string type, byte[] data)
+        {
+            var b = Encoding.ASCII.GetBytes(type).Concat(data).ToArray();
+            uint crc = 0xFFFFFFFF;
+            foreach (var x in b)
+            {
+                crc ^= x;
+                for (int k = 0; k < 8; k++) crc = (crc >> 1) ^ (0xEDB88320u & (0u - (crc & 1)));
+            }
+            var n = new byte[4];
+            BinaryPrimitives.WriteInt32BigEndian(n, data.Length);
+            s.Write(n);
+            s.Write(b);
+            BinaryPrimitives.WriteUInt32BigEndian(n, ~crc);
+            s.Write(n);
+        }
+
+        sealed class IntAsString : JsonConverter<int>
+        {
+            public override bool CanRead => false;
+            public override void WriteJson(JsonWriter w, int v, JsonSerializer s) => w.WriteValue(v.ToString(CultureInfo.InvariantCulture));
+            public override int ReadJson(JsonReader r, Type t, int existing, bool has, JsonSerializer s) => existing;
+        }
+    }
+
+    // The query string read the way PHP reads it: "+" is a space, an empty value counts as absent.
+    internal sealed class Query
+    {
+        readonly Dictionary<string, string> values = new Dictionary<string, string>();
+
+        public Query(string rawUrl)
+        {
+            int q = rawUrl.IndexOf('?');
+            if (q < 0) return;
+            foreach (var pair in rawUrl[(q + 1)..].Split('&'))
+            {
+                int eq = pair.IndexOf('=');
+                var key = WebUtility.UrlDecode(eq < 0 ? pair : pair[..eq]);
+                if (key.Length > 0) values[key] = WebUtility.UrlDecode(eq < 0 ? "" : pair[(eq + 1)..]).Trim();
+            }
+        }
+
+        public string this[string key] => values.TryGetValue(key, out var v) && v.Length > 0 ? v : null;
+        public int Int(string key) => ToInt(this[key]);
+        // Lists come joined with ",,": split on commas and drop the empty parts.
+        public List<string> List(string key) => (this[key] ?? "").Split(',').Select(s => s.Trim()).Where(s => s.Length > 0).ToList();
+        public static int ToInt(string s) => int.TryParse(s, NumberStyles.None, CultureInfo.InvariantCulture, out var i) ? i : 0;
+    }
+}
