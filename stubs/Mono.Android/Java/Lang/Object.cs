@@ -1,21 +1,56 @@
-// Stand-in for Java.Lang.Object of Mono.Android: the base of every Android and bound Java type.
-// Bootstrap version; the JNI part (handle table, peers, GetObject) is filled in by the Java.Interop stand-in.
+// Stand-in for Java.Lang.Object of Mono.Android: the base of every Android and bound Java type, a peer in the JVM stand-in's handle table.
 using System;
 using Android.Runtime;
+using Java.Interop;
 
 namespace Java.Lang
 {
-    public partial class Object : IDisposable
+    public partial class Object : IJavaObject, IDisposable, IJavaPeerable
     {
+        static readonly JniPeerMembers objectMembers = new XAPeerMembers("java/lang/Object", typeof(Object));
         IntPtr handle;
+        readonly bool own;
 
-        public Object() { }
+        /// <summary>A plain managed object: it is its own Java-side object and gets a handle when Handle is first read.</summary>
+        public Object() { own = true; }
 
-        public Object(IntPtr handle, JniHandleOwnership transfer) { this.handle = handle; }
+        /// <summary>A peer of an existing Java-side object (Zero: the bound constructor sets it with SetHandle).</summary>
+        public Object(IntPtr handle, JniHandleOwnership transfer)
+        {
+            if (handle != IntPtr.Zero) SetHandle(handle, transfer);
+        }
 
-        public IntPtr Handle => handle;
+        public IntPtr Handle
+        {
+            get
+            {
+                if (handle == IntPtr.Zero && own) handle = Jvm.Own(this);
+                return handle;
+            }
+        }
 
-        protected void SetHandle(IntPtr value, JniHandleOwnership transfer) { handle = value; }
+        public virtual JniPeerMembers JniPeerMembers => objectMembers;
+
+        protected virtual IntPtr ThresholdClass => JniPeerMembers.JniPeerType.PeerReference.Handle;
+
+        protected virtual Type ThresholdType => typeof(Object);
+
+        internal Type PeerThresholdType => ThresholdType;
+
+        internal void SetPeerHandle(IntPtr value) => handle = value;
+
+        protected void SetHandle(IntPtr value, JniHandleOwnership transfer)
+        {
+            handle = value;
+            Jvm.Bind(value, this);
+        }
+
+        public static T GetObject<T>(IntPtr jnienv, IntPtr handle, JniHandleOwnership transfer) where T : class, IJavaObject
+            => GetObject<T>(handle, transfer);
+
+        /// <summary>The peer of the handle's Java-side object: the existing one, else a new wrapper of the best bound type.</summary>
+        public static T GetObject<T>(IntPtr handle, JniHandleOwnership transfer) where T : class, IJavaObject
+            => (T)Jvm.Peer(handle, typeof(T));
 
         public void Dispose() { Dispose(true); GC.SuppressFinalize(this); }
 
@@ -30,6 +65,7 @@ namespace Java.Lang
     {
         readonly string value;
         public String(string value) { this.value = value; }
+        internal String(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer) { value = Jvm.JavaOf(handle) as string; }
         public override string ToString() => value;
     }
 
