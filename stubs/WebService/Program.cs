@@ -1,4 +1,4 @@
-// Stands in for the restaurant's PHP web service: the console program (--port N, 0 = any free port; --data seed.json).
+// Stands in for the restaurant's PHP web service: the console program (--port N, 0 = any free port; --data seed.json; --state FILE keeps the live state).
 using System;
 
 namespace WebService
@@ -8,13 +8,14 @@ namespace WebService
         static void Main(string[] args)
         {
             int port = 0;
-            string data = null;
+            string data = null, state = null;
             for (int i = 0; i + 1 < args.Length; i += 2)
             {
                 if (args[i] == "--port") port = int.Parse(args[i + 1]);
                 else if (args[i] == "--data") data = args[i + 1];
+                else if (args[i] == "--state") state = args[i + 1];
             }
-            using var server = Server.Start(port, data);
+            using var server = Server.Start(port, data, state);
             Console.WriteLine("Listening on " + server.BaseUrl);
             string line;
             while ((line = Console.ReadLine()) != null && line.Trim() != "quit") { }

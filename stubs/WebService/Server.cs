@@ -22,15 +22,17 @@ namespace WebService
         readonly HttpListener listener = new HttpListener();
         readonly List<string> log = new List<string>();
         readonly Endpoints endpoints;
+        readonly string statePath;
 
         public string BaseUrl { get; }
         public string ServiceUrl => BaseUrl + "app/webservice/";
         public Store Data { get; }
         public IReadOnlyList<string> Log { get { lock (log) return log.ToArray(); } }
 
-        Server(int port, string seedPath)
+        Server(int port, string seedPath, string statePath)
         {
-            Data = Store.Load(seedPath);
+            this.statePath = statePath;
+            Data = Store.Load(statePath != null && File.Exists(statePath) ? statePath : seedPath);
             BaseUrl = "http://127.0.0.1:" + port + "/";
             endpoints = new Endpoints(Data, BaseUrl, Print);
             listener.Prefixes.Add(BaseUrl);
@@ -38,7 +40,8 @@ namespace WebService
             Accept();
         }
 
-        public static Server Start(int port = 0, string seedPath = null)
+        /// <summary>With a state file, the live state is loaded from it when it exists and saved to it after each request.</summary>
+        public static Server Start(int port = 0, string seedPath = null, string statePath = null)
         {
             if (port == 0)
             {
@@ -47,7 +50,7 @@ namespace WebService
                 port = ((IPEndPoint)probe.LocalEndpoint).Port;
                 probe.Stop();
             }
-            return new Server(port, seedPath ?? Path.Combine(AppContext.BaseDirectory, "seed.json"));
+            return new Server(port, seedPath ?? Path.Combine(AppContext.BaseDirectory, "seed.json"), statePath);
         }
 
         public void Dispose() => listener.Close();
@@ -95,6 +98,7 @@ namespace WebService
                             reply = new { error = "unknown request " + c.Request.HttpMethod + " " + path };
                         }
                         body = Encoding.UTF8.GetBytes(JsonConvert.SerializeObject(reply, Json));
+                        if (statePath != null) File.WriteAllText(statePath, JsonConvert.SerializeObject(Data));
                     }
                     catch (Exception e)
                     {
