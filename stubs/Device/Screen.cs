@@ -115,6 +115,7 @@ namespace Device
                 if (t.Text.Length > 0 || (v is EditText && t.hint == null)) parts.Add("\"" + Escape(t.Text) + "\"");
                 else if (t.hint != null) parts.Add("(" + Escape(t.hint) + ")");
             }
+            if (v is TextView { color: not null } tc) parts.Add("[" + tc.color + "]");
             if (v is CompoundButton c) parts.Add(c.Checked ? "[x]" : "[ ]");
             if (v is ImageView i && (i.url != null || i.image != 0)) parts.Add("[image: " + (i.url ?? Res.Name("Drawable", i.image) ?? i.image.ToString()) + "]");
             if (v is SwipeRefreshLayout { Refreshing: true }) parts.Add("[refreshing]");

@@ -41,7 +41,12 @@ namespace AndroidHost
 
         static void NewProcess()
         {
-            foreach (var a in Stack) a.Pause();
+            foreach (var a in Stack)
+            {
+                a.Pause();
+                foreach (var f in a.GetType().GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic))
+                    if (f.GetValue(a) is System.Timers.Timer timer) timer.Dispose();
+            }
             Stack.Clear();
             Camera.StopAll();
             Generation++;

@@ -10,7 +10,7 @@ namespace Android.Widget
     public class TextView : View
     {
         string text = "";
-        internal string hint;
+        internal string hint, color;
 
         public TextView(Context context) : base(context) { }
 
@@ -20,7 +20,7 @@ namespace Android.Widget
 
         public TextUtils.TruncateAt Ellipsize { get; set; }
 
-        public void SetTextColor(Color color) { }
+        public void SetTextColor(Color color) => this.color = "#" + (color & 0xFFFFFF).ToString("x6");
 
         public void SetTypeface(Typeface tf, TypefaceStyle style) { }
 
