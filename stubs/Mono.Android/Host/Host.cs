@@ -3,6 +3,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
+using System.Threading;
 using Android.App;
 using Android.Content;
 
@@ -56,11 +57,18 @@ namespace AndroidHost
             NewProcess();
         }
 
-        internal static void Start(Intent intent) => Looper.Post(() => Launch(intent));
+        internal static void Start(Intent intent) => Looper.Post(() => Launch(intent, Environment.TickCount64 + 2000));
 
-        static void Launch(Intent intent)
+        /// <summary>The system takes longer to start an activity than the app's requests in flight take to come back (bounded): those finish first.</summary>
+        static void Launch(Intent intent, long until)
         {
             if (!IsCurrent(intent.context)) return;
+            if (Looper.Awaiting && Environment.TickCount64 < until)
+            {
+                Thread.Sleep(1);
+                Looper.Post(() => Launch(intent, until));
+                return;
+            }
             App ??= intent.type.Assembly;
             var previous = Foreground;
             previous?.Pause();
