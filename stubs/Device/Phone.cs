@@ -76,7 +76,7 @@ namespace Device
                 case "screen":
                     return;
                 case "tap":
-                    Tap(screen.Find(Arg(args, 0)));
+                    Tap(screen.Find(rest.Length > 0 ? rest : Arg(args, 0)));
                     return;
                 case "row":
                     var list = screen.Find<AdapterView>(Arg(args, 0));

@@ -19,7 +19,8 @@ namespace Device
 
         internal Dialog TopDialog => activity?.dialogs.LastOrDefault();
 
-        /// <summary>Names the visible views with an id, the top dialog's first: "name", then "name#1", "name#2"... for repeats.</summary>
+        /// <summary>Names the visible views with an id, the top dialog's first: "name", then "name#1", "name#2"... for repeats;
+        /// a view without one answers to its "text" or its image's name.</summary>
         internal Screen()
         {
             var roots = new List<View>();
@@ -28,12 +29,13 @@ namespace Device
             var counts = new Dictionary<string, int>();
             foreach (var v in roots.SelectMany(Visible))
             {
-                var name = Res.Name("Id", v.Id);
-                if (v.Id == 0 || name == null) continue;
-                counts.TryGetValue(name, out var n);
-                counts[name] = n + 1;
-                var label = n == 0 ? name : name + "#" + n;
-                labels[v] = label;
+                var name = v.Id == 0 ? null : Res.Name("Id", v.Id);
+                var caption = name ?? ((v as TextView)?.Text is { Length: > 0 } text ? "\"" + text + "\"" : Res.Name("Drawable", Picture(v)));
+                if (caption == null) continue;
+                counts.TryGetValue(caption, out var n);
+                counts[caption] = n + 1;
+                var label = n == 0 ? caption : caption + "#" + n;
+                if (name != null) labels[v] = label;
                 targets.Add((label, v));
             }
         }
@@ -51,7 +53,7 @@ namespace Device
         {
             if (activity == null) throw new CommandError("no app on screen");
             if (label.EndsWith("#0")) label = label[..^2];
-            return targets.FirstOrDefault(t => t.label == label).view ?? throw new CommandError("no visible view " + label);
+            return targets.OrderBy(t => !labels.ContainsKey(t.view)).FirstOrDefault(t => t.label == label).view ?? throw new CommandError("no visible view " + label);
         }
 
         internal T Find<T>(string label) where T : View
@@ -116,7 +118,7 @@ namespace Device
                 else if (t.hint != null) parts.Add("(" + Escape(t.hint) + ")");
             }
             if (v is CompoundButton c) parts.Add(c.Checked ? "[x]" : "[ ]");
-            if (v is ImageView i && (i.url != null || i.image != 0)) parts.Add("[image: " + (i.url ?? Res.Name("Drawable", i.image) ?? i.image.ToString()) + "]");
+            if (v is ImageView i && (i.url != null || Picture(v) != 0)) parts.Add("[image: " + (i.url ?? Res.Name("Drawable", Picture(v)) ?? Picture(v).ToString()) + "]");
             if (v is SwipeRefreshLayout { Refreshing: true }) parts.Add("[refreshing]");
             if (v is ViewPager p && p.Adapter != null) parts.Add("[page " + p.current + " of " + p.Adapter.Count + "]");
             if (label == null && parts.Count == 0 && v is not AdapterView) return null;
@@ -125,6 +127,9 @@ namespace Device
             while (type.Assembly != typeof(View).Assembly) type = type.BaseType;
             return string.Join(" ", new[] { label, type.Name }.Concat(parts).Where(x => x != null));
         }
+
+        /// <summary>An image view shows its image, or else its background drawable.</summary>
+        static int Picture(View v) => v is ImageView i ? (i.image != 0 ? i.image : v.background) : 0;
 
         static string Escape(string text) => text.Replace("\n", "\\n");
     }

@@ -49,7 +49,9 @@ namespace Android.Views
 
         public void SetBackgroundColor(Color color) { }
 
-        public void SetBackgroundResource(int resid) { }
+        internal int background;
+
+        public void SetBackgroundResource(int resid) => background = resid;
 
         public void SetBackgroundDrawable(Drawable d) { }
 
