@@ -92,7 +92,7 @@ namespace LanmeMex.Tests
             var s = Split(app, "Imgsplitbillperdis", 2);
             Assert.StartsWith("== ItemwiseBill ==", s);
             Assert.Contains("TextView \"Person 2\"", s);
-            Assert.Contains("Button \"Make Payments\" [disabled]", s);
+            Assert.Contains("Button \"Make Payments\" [#ffffff] [disabled]", s);
             s = app.Run("tap \"Add Items\"", "tap rowCheckBox", "tap rowCheckBox#2", "tap imgsavesplt");
             Assert.Contains("TextView \"Chicken Wings\"", s);
             Assert.Contains("TextView \"154.00 Kr\"", s);
@@ -102,7 +102,7 @@ namespace LanmeMex.Tests
             s = app.Run("tap \"Add Items\"#1", "tap rowCheckBox", "tap rowCheckBox#1", "tap imgsavesplt", "tap \"Add Tips\"#1", "type edtnote 15", "tap imgsave");
             Assert.Contains("TextView \"169.00 Kr\"", s);
             Assert.Contains("TextView \"Total  234.00 Kr\"", s);
-            Assert.Contains("Button \"Add Items\" [disabled]", s);
+            Assert.Contains("Button \"Add Items\" [#ffffff] [disabled]", s);
             var code = Code(app, o);
             s = app.Run("tap \"Make Payments\"");
             Assert.Contains("lbltotal TextView \"65.00 Kr\"", s);
