@@ -40,7 +40,7 @@ namespace Android.Gms.Vision
     {
         readonly Detector detector;
         Timer timer;
-        int busy;
+        int busy, again;
 
         CameraSource(Detector detector) { this.detector = detector; }
 
@@ -61,7 +61,12 @@ namespace Android.Gms.Vision
             Camera.Stopped(this);
         }
 
-        internal void Kick() => ThreadPool.QueueUserWorkItem(_ => Frame());
+        /// <summary>A new image: decode it now, or as soon as the frame being decoded is done.</summary>
+        internal void Kick()
+        {
+            again = 1;
+            ThreadPool.QueueUserWorkItem(_ => Frame());
+        }
 
         /// <summary>Decodes the held frame on this pool thread and hands what it finds to the processor, as the real detector thread does.</summary>
         void Frame()
@@ -72,6 +77,7 @@ namespace Android.Gms.Vision
             SynchronizationContext.SetSynchronizationContext(context);
             try
             {
+                again = 0;
                 var frame = Camera.Frame();
                 if (frame == null) return;
                 var items = detector.Detect(frame.Value.gray, frame.Value.width, frame.Value.height);
@@ -81,8 +87,9 @@ namespace Android.Gms.Vision
             finally
             {
                 SynchronizationContext.SetSynchronizationContext(null);
-                Looper.EndWork();
                 busy = 0;
+                if (Interlocked.Exchange(ref again, 0) == 1) Kick();
+                Looper.EndWork();
             }
         }
 
