@@ -18,8 +18,6 @@ namespace Android.App
 
         public Window Window { get; } = new Window();
 
-        internal bool Showing => owner != null && owner.dialogs.Contains(this);
-
         public void SetTitle(string title) => this.title = title;
 
         public void SetCancelable(bool flag) => cancelable = flag;
