@@ -24,12 +24,9 @@ namespace Android.Runtime
         public bool DoNotGenerateAcw { get; set; }
     }
 
-    /// <summary>Peer members of a bound class: a call is virtual iff the object's type is its threshold type.</summary>
     public class XAPeerMembers : JniPeerMembers
     {
         public XAPeerMembers(string jniPeerTypeName, Type managedPeerType) : base(jniPeerTypeName, managedPeerType) { }
-
-        internal override bool IsVirtual(Java.Lang.Object self) => self.GetType() == self.PeerThresholdType;
     }
 
     [StructLayout(LayoutKind.Explicit)]

@@ -67,8 +67,6 @@ namespace Java.Interop
 
         public JniInstanceFields InstanceFields { get; }
 
-        internal virtual bool IsVirtual(Java.Lang.Object self) => self.GetType() == ManagedPeerType;
-
         static object JavaOf(IJavaPeerable self) => Jvm.JavaOf(((Java.Lang.Object)self).Handle);
 
         static JniObjectReference Ref(object java) => new JniObjectReference(Jvm.Handle(java));
@@ -107,7 +105,7 @@ namespace Java.Interop
             {
                 var java = JavaOf(self);
                 var args = Jvm.Args(id, parameters);
-                return members.IsVirtual((Java.Lang.Object)self) ? Jvm.Invoke(java, id, args) : Jvm.CallJava(java, members.Class.AllocType, id, args);
+                return self.GetType() == ((Java.Lang.Object)self).PeerThresholdType ? Jvm.Invoke(java, id, args) : Jvm.CallJava(java, members.Class.AllocType, id, args);
             }
         }
 
