@@ -1,6 +1,7 @@
 // Stand-in for Android.Views.View and ViewGroup (+LayoutParams) of Mono.Android: headless views holding their state.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using Android.Content;
 using Android.Graphics;
 using Android.Graphics.Drawables;
@@ -43,7 +44,7 @@ namespace Android.Views
 
         public T FindViewById<T>(int id) where T : View => (T)Find(id);
 
-        internal virtual View Find(int id) => Id == id ? this : null;
+        internal View Find(int id) => Descendants().FirstOrDefault(v => v.Id == id);
 
         internal virtual IEnumerable<View> Descendants() { yield return this; }
 
@@ -86,17 +87,6 @@ namespace Android.Views
         {
             foreach (var c in children) c.parent = null;
             children.Clear();
-        }
-
-        internal override View Find(int id)
-        {
-            if (Id == id) return this;
-            foreach (var c in children.ToArray())
-            {
-                var v = c.Find(id);
-                if (v != null) return v;
-            }
-            return null;
         }
 
         internal override IEnumerable<View> Descendants()
