@@ -33,11 +33,11 @@ namespace Device
                 {
                     "P2" => int.Parse(Token()),
                     "P5" => max < 256 ? data[pos + i] : (data[pos + 2 * i] << 8) | data[pos + 2 * i + 1],
-                    "P1" => Bit(),
+                    "P1" => 1 - Bit(),
                     "P4" => 1 - ((data[pos + (i / width) * ((width + 7) / 8) + (i % width) / 8] >> (7 - (i % width) % 8)) & 1),
                     _ => throw new System.FormatException("not a PGM/PBM file: " + what),
                 };
-                gray[i] = (byte)(magic is "P1" ? (value == 1 ? 0 : 255) : magic == "P4" ? value * 255 : value * 255 / max);
+                gray[i] = (byte)(value * 255 / max);
             }
             return (gray, width, height);
 
