@@ -74,7 +74,6 @@ namespace AndroidHost
                 Looper.Post(() => Launch(intent, until));
                 return;
             }
-            App ??= intent.type.Assembly;
             var previous = Foreground;
             previous?.Pause();
             var activity = (Activity)Activator.CreateInstance(intent.type);
