@@ -92,29 +92,25 @@ namespace Android.Runtime
             return Jvm.Handle(java);
         }
 
-        public static void CopyArray<T>(IntPtr src, T[] dest)
-        {
-            var java = (Array)Jvm.JavaOf(src);
-            for (int i = 0; i < dest.Length; i++) dest[i] = (T)Jvm.Peer(Jvm.Handle(java.GetValue(i)), typeof(T));
-        }
+        public static void CopyArray<T>(IntPtr src, T[] dest) => Items(src, typeof(T)).ToArray().CopyTo(dest, 0);
 
-        public static void CopyArray<T>(T[] src, IntPtr dest)
-        {
-            var java = (Array)Jvm.JavaOf(dest);
-            for (int i = 0; i < src.Length; i++) java.SetValue(Jvm.JavaOf(ToLocalJniHandle((IJavaObject)src[i])), i);
-        }
+        public static void CopyArray<T>(T[] src, IntPtr dest) => JavaItems(src).ToArray().CopyTo((Array)Jvm.JavaOf(dest), 0);
 
         public static Array GetArray(IntPtr array_ptr, JniHandleOwnership transfer, Type element_type)
         {
             if (array_ptr == IntPtr.Zero) return null;
-            var java = (Array)Jvm.JavaOf(array_ptr);
-            var a = Array.CreateInstance(element_type, java.Length);
-            for (int i = 0; i < a.Length; i++) a.SetValue(Jvm.Peer(Jvm.Handle(java.GetValue(i)), element_type), i);
+            var items = Items(array_ptr, element_type).ToArray();
+            var a = Array.CreateInstance(element_type, items.Length);
+            items.CopyTo(a, 0);
             return a;
         }
 
-        internal static IntPtr NewList(IEnumerable items) => items == null ? IntPtr.Zero : Jvm.Handle(items.Cast<object>().Select(x => x is IJavaObject o ? Jvm.JavaOf(o.Handle) : x).ToList());
+        internal static IntPtr NewList(IEnumerable items) => items == null ? IntPtr.Zero : Jvm.Handle(JavaItems(items).ToList());
 
+        /// <summary>The Java-side objects of the elements (a peer's object; a plain value stands for itself).</summary>
+        static IEnumerable<object> JavaItems(IEnumerable items) => items.Cast<object>().Select(x => x is IJavaObject o ? Jvm.JavaOf(o.Handle) : x);
+
+        /// <summary>The peers (of the given type) of a Java list's or array's elements.</summary>
         internal static IEnumerable<object> Items(IntPtr handle, Type type) => ((IEnumerable)Jvm.JavaOf(handle)).Cast<object>().Select(x => Jvm.Peer(Jvm.Handle(x), type));
     }
 
