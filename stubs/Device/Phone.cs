@@ -131,7 +131,7 @@ namespace Device
             for (var v = view; v != null; v = v.parent)
                 if (v.parent is DrawerLayout d && d.open.Count > 0 && !d.open.Contains(v))
                 {
-                    foreach (var o in d.open.ToArray()) d.CloseDrawer(o);
+                    d.CloseDrawers();
                     return;
                 }
             if (view is EditText && view.context is Activity a) a.focus = view;
@@ -152,7 +152,7 @@ namespace Device
                 return;
             }
             var drawer = activity.content.Descendants().OfType<DrawerLayout>().FirstOrDefault(d => d.open.Count > 0);
-            if (drawer != null) foreach (var d in drawer.open.ToArray()) drawer.CloseDrawer(d);
+            if (drawer != null) drawer.CloseDrawers();
             else activity.OnBackPressed();
         }
 

@@ -35,6 +35,11 @@ namespace Android.Support.V4.Widget
 
         public bool IsDrawerOpen(View drawer) => open.Contains(drawer);
 
+        internal void CloseDrawers()
+        {
+            foreach (var d in open.ToArray()) CloseDrawer(d);
+        }
+
         internal override IEnumerable<View> ShownChildren() => children.Where(c => !drawers.Contains(c) || open.Contains(c)).ToArray();
 
         public class DrawerClosedEventArgs : EventArgs
