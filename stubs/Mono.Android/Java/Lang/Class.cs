@@ -10,6 +10,6 @@ namespace Java.Lang
         internal Class(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer) { }
 
         /// <summary>The Java class of a managed peer type (its registered Java class, or the one made for it).</summary>
-        public static Class FromType(Type type) => GetObject<Class>(Jvm.Handle(Jvm.ClassOf(type)), JniHandleOwnership.DoNotTransfer);
+        internal static Class FromType(Type type) => GetObject<Class>(Jvm.Handle(Jvm.ClassOf(type)), JniHandleOwnership.DoNotTransfer);
     }
 }
