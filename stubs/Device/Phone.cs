@@ -22,8 +22,6 @@ namespace Device
             Host.Reset(Path.GetFullPath(dataFolder));
         }
 
-        public Activity Foreground => Looper.Invoke(() => Host.Foreground);
-
         public string Start()
         {
             Host.App = Assembly.Load("LanmeMex");
