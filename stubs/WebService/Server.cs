@@ -1,10 +1,8 @@
 // Stands in for the restaurant's PHP web service: the HTTP side (listener, PHP-style query, JSON replies, placeholder image).
 using System;
-using System.Buffers.Binary;
 using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
-using System.IO.Compression;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
@@ -17,7 +15,8 @@ namespace WebService
 {
     public sealed class Server : IDisposable
     {
-        static readonly byte[] Png = MakePng();
+        // A 1x1 white PNG: the placeholder served for every image URL.
+        static readonly byte[] Png = Convert.FromBase64String("iVBORw0KGgoAAAANSUhEUgAAAAEAAAABCAAAAAA6fptVAAAACklEQVR4nGP4DwABAQEAsTj2FAAAAABJRU5ErkJggg==");
         static readonly JsonSerializerSettings Json = new JsonSerializerSettings { Converters = { new IntAsString() } };
         readonly HttpListener listener = new HttpListener();
         readonly List<string> log = new List<string>();
@@ -113,35 +112,6 @@ namespace WebService
             res.ContentLength64 = body.Length;
             res.OutputStream.Write(body, 0, body.Length);
             res.Close();
-        }
-
-        static byte[] MakePng()
-        {
-            var png = new MemoryStream();
-            png.Write(new byte[] { 137, 80, 78, 71, 13, 10, 26, 10 });
-            Chunk(png, "IHDR", new byte[] { 0, 0, 0, 1, 0, 0, 0, 1, 8, 0, 0, 0, 0 });
-            var pixels = new MemoryStream();
-            using (var z = new ZLibStream(pixels, CompressionLevel.Optimal)) z.Write(new byte[] { 0, 255 });
-            Chunk(png, "IDAT", pixels.ToArray());
-            Chunk(png, "IEND", new byte[0]);
-            return png.ToArray();
-        }
-
-        static void Chunk(Stream s, string type, byte[] data)
-        {
-            var b = Encoding.ASCII.GetBytes(type).Concat(data).ToArray();
-            uint crc = 0xFFFFFFFF;
-            foreach (var x in b)
-            {
-                crc ^= x;
-                for (int k = 0; k < 8; k++) crc = (crc >> 1) ^ (0xEDB88320u & (0u - (crc & 1)));
-            }
-            var n = new byte[4];
-            BinaryPrimitives.WriteInt32BigEndian(n, data.Length);
-            s.Write(n);
-            s.Write(b);
-            BinaryPrimitives.WriteUInt32BigEndian(n, ~crc);
-            s.Write(n);
         }
 
         sealed class IntAsString : JsonConverter<int>
