@@ -48,14 +48,13 @@ namespace WebService
 
         public object addUser(Query q)
         {
-            var mobile = Digits(q["mobile"]);
+            string code = Digits(q["code"]), mobile = Digits(q["mobile"]);
             if (mobile.Length == 0) return O("getRegisterDetail", None);
-            var phone = Digits(q["code"]) + mobile;
-            var u = d.Users.Find(x => x.Phone == phone);
-            if (u == null) d.Users.Add(u = new User { Id = ++d.LastUserId, Phone = phone, Name = "" });
+            var u = d.Users.Find(x => x.Phone == code + mobile);
+            if (u == null) d.Users.Add(u = new User { Id = ++d.LastUserId, Name = "" });
             u.Name = q["name"] ?? u.Name;
             u.Email = q["email"]?.Replace(' ', '+') ?? u.Email;
-            u.CountryCode = Digits(q["code"]);
+            u.CountryCode = code;
             u.Mobile = mobile;
             u.Device = q.Int("device");
             return O("getRegisterDetail", new[] { new { status = u.Id } });

@@ -17,7 +17,7 @@ namespace WebService
     public class Supplement { public int Id; public string Name; public decimal Price; }
     public class SupplementGroup { public int Id; public string Name; public List<Supplement> Options = new List<Supplement>(); }
     public class Tax { public string Name; public decimal Rate; }
-    public class User { public int Id, Device; public string Name, Email, CountryCode, Mobile, Phone; }
+    public class User { public int Id, Device; public string Name, Email, CountryCode, Mobile; public string Phone => CountryCode + Mobile; }
     public class WaiterCall { public int TableId, OrderId; public DateTime At; }
 
     public class MenuItem
