@@ -65,7 +65,7 @@ namespace WebService
         public object table_login(Query q)
         {
             var t = d.Table(q.Int("table_id"));
-            if (t == null || q.Int("restaurant_id") != d.Restaurant.Id || !BranchOk(q) || q.Int("branch_id") == 0)
+            if (t == null || q.Int("restaurant_id") != d.Restaurant.Id || q.Int("branch_id") != d.Branch.Id)
                 return O("getLoginStatus", None);
             t.Requested = true;
             t.RequestUserId = 0;
