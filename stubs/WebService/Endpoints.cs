@@ -638,7 +638,7 @@ namespace WebService
         {
             var t = d.Table(q.Int("table_id"));
             if (t == null) return Refused("unknown table");
-            if (d.OpenOrder(t.Id) != null) return Refused($"{t.Name} already has open order {d.OpenOrder(t.Id).Id}");
+            if (d.OpenOrder(t.Id) is Order open) return Refused($"{t.Name} already has open order {open.Id}");
             if (!t.Requested) return Refused($"no guest is waiting at {t.Name}");
             var user = d.User(t.RequestUserId);
             var o = new Order { Id = ++d.LastOrderId, TableId = t.Id, Guests = t.Guests, CustomerName = user?.Name ?? "Guest", Created = DateTime.Now };
