@@ -46,10 +46,13 @@ namespace LanmeMex.Tests
         }
 
         [Fact]
-        public void SignUpRefusesEmailsOutsideTheFormRule()
+        public void SignUpRefusesAMissingNameOrABadEmailAndSendsNothing()
         {
             using var app = new TestApp();
-            app.Run("type txtname Ola", "type txtcode 47", "type txtnumber 12345678", "tap cbtc");
+            var screen = app.Run("type txtemail ola@example.com", "type txtcode 47", "type txtnumber 12345678", "tap cbtc", "tap btnsignup");
+            Assert.Contains("-- dialog: Required field missing --", screen);
+            Assert.Contains("please enter a valid name.", screen);
+            app.Run("button Ok", "type txtname Ola");
             foreach (var email in new[] { "", "ola@example" })
             {
                 Assert.Contains("-- dialog: Email not valid --", app.Run("type txtemail " + email, "tap btnsignup"));
