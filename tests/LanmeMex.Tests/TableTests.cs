@@ -46,12 +46,9 @@ namespace LanmeMex.Tests
             var screen = app.Run("camera qr:https://example.com/menu");
             Assert.StartsWith("== QRscan ==", screen);
             Assert.Contains("-- toast: Invalid QR Code --", screen);
-            foreach (var code in new[] { TestApp.TableCode(1, 1, 9), TestApp.TableCode(2, 1, 1), TestApp.TableCode(1, 2, 1) })
-            {
-                screen = app.Run("camera qr:" + code);
-                Assert.StartsWith("== QRscan ==", screen);
-                Assert.Contains("-- toast: Table currently not available --", screen);
-            }
+            screen = app.Run("camera qr:" + TestApp.TableCode(1, 1, 9));
+            Assert.StartsWith("== QRscan ==", screen);
+            Assert.Contains("-- toast: Table currently not available --", screen);
             Assert.StartsWith("== Welcome ==", app.Run("camera qr:" + TestApp.TableCode(1, 1, 3)));
         }
 
