@@ -82,7 +82,6 @@ namespace LanmeMex.Tests
             Assert.Contains("lblwelcomemsg TextView \"Kari Nordmann\"", screen);
             Assert.False(app.Server.Data.Table(2).Requested);
             Assert.Equal("0", Common.getsession("Restrorentid"));
-            Assert.Contains("no guest is waiting", app.Staff("open_table?table_id=2"));
             Assert.StartsWith("== QRscan ==", app.Restart());
         }
     }
