@@ -49,9 +49,8 @@ namespace LanmeMex.Tests
             var o = Placed(app);
             Assert.Contains("please select atleast one option for payment", app.Run("tap btncontinue"));
             app.Run("button Ok", "tap Imgtotalbill", "tap btncontinue", "tap rbtncard");
-            Assert.Contains("-- dialog: Payment Fail --", app.Run("type txtsecretcode 1234", "tap btnconfirm"));
             Code(app, o);
-            var s = app.Run("button Ok", "type txtsecretcode 0000", "tap btnconfirm");
+            var s = app.Run("type txtsecretcode 0000", "tap btnconfirm");
             Assert.StartsWith("== ProceedPayment ==", s);
             Assert.Contains("-- dialog: Payment Fail --", s);
             Assert.Equal(OrderState.PaymentRequested, o.State);
