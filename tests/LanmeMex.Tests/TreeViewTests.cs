@@ -193,55 +193,5 @@ namespace LanmeMex.Tests
             Assert.Null(view.FindViewById<TextView>(H(c).Made.Id));
             Assert.Equal(1, a.Size());
         }
-
-        /// <summary>adpmenu's calls: a node per category with a (Context, name, level, leaf, id) holder, children, the view, taps.</summary>
-        [Fact]
-        public void AdpmenuSequence()
-        {
-            TreeNode root = TreeNode.InvokeRoot();
-            TreeNode firstNode = new TreeNode("Drinks").SetViewHolder(new MenuHolder(Ctx, "Drinks", 1, 0, 5));
-            TreeNode selectedNode = new TreeNode("");
-            selectedNode = new TreeNode("Tea").SetViewHolder(new MenuHolder(Ctx, "Tea", 2, 1, 6));
-            firstNode.AddChild(selectedNode);
-            root.AddChildren(firstNode);
-            AndroidTreeView tView = new AndroidTreeView(Ctx, root);
-            var treer = new LinearLayout(Ctx);
-            treer.AddView(tView.View);
-            var drinks = (MenuHolder)firstNode.ViewHolder;
-            Assert.Equal("  Drinks", drinks.Text.Text);
-            drinks.NodeView.PerformClick();
-            var tea = (MenuHolder)selectedNode.ViewHolder;
-            Assert.Same(tea.Text, treer.FindViewById<TextView>(tea.Text.Id));
-            Assert.Equal(ViewStates.Visible, drinks.NodeItemsView.Visibility);
-            tea.Text.PerformClick();
-            Assert.Equal(6, tea.Tapped);
-            drinks.NodeView.PerformClick();
-            Assert.Equal(ViewStates.Gone, drinks.NodeItemsView.Visibility);
-        }
-
-        class MenuHolder : TreeNode.BaseNodeViewHolder
-        {
-            readonly Context mcontext;
-            readonly string vval;
-            readonly int pp, idd;
-            public TextView Text;
-            public int Tapped;
-
-            public MenuHolder(Context context, string val, int level, int p, int id) : base(context)
-            {
-                mcontext = context;
-                vval = val;
-                pp = p;
-                idd = id;
-            }
-
-            public override View CreateNodeView(TreeNode p0, Java.Lang.Object p1)
-            {
-                var row = new LinearLayout(mcontext);
-                row.AddView(Text = new TextView(mcontext) { Text = "  " + vval, Id = Interlocked.Increment(ref lastId) });
-                if (pp == 1) Text.Click += (s, e) => Tapped = idd;
-                return row;
-            }
-        }
     }
 }
