@@ -48,14 +48,13 @@ namespace WebService
 
         public object addUser(Query q)
         {
-            var mobile = Digits(q["mobile"]);
+            string code = Digits(q["code"]), mobile = Digits(q["mobile"]);
             if (mobile.Length == 0) return O("getRegisterDetail", None);
-            var phone = Digits(q["code"]) + mobile;
-            var u = d.Users.Find(x => x.Phone == phone);
-            if (u == null) d.Users.Add(u = new User { Id = ++d.LastUserId, Phone = phone, Name = "" });
+            var u = d.Users.Find(x => x.Phone == code + mobile);
+            if (u == null) d.Users.Add(u = new User { Id = ++d.LastUserId, Name = "" });
             u.Name = q["name"] ?? u.Name;
             u.Email = q["email"]?.Replace(' ', '+') ?? u.Email;
-            u.CountryCode = Digits(q["code"]);
+            u.CountryCode = code;
             u.Mobile = mobile;
             u.Device = q.Int("device");
             return O("getRegisterDetail", new[] { new { status = u.Id } });
@@ -66,7 +65,7 @@ namespace WebService
         public object table_login(Query q)
         {
             var t = d.Table(q.Int("table_id"));
-            if (t == null || q.Int("restaurant_id") != d.Restaurant.Id || !BranchOk(q) || q.Int("branch_id") == 0)
+            if (t == null || q.Int("restaurant_id") != d.Restaurant.Id || q.Int("branch_id") != d.Branch.Id)
                 return O("getLoginStatus", None);
             t.Requested = true;
             t.RequestUserId = 0;
@@ -639,7 +638,7 @@ namespace WebService
         {
             var t = d.Table(q.Int("table_id"));
             if (t == null) return Refused("unknown table");
-            if (d.OpenOrder(t.Id) != null) return Refused($"{t.Name} already has open order {d.OpenOrder(t.Id).Id}");
+            if (d.OpenOrder(t.Id) is Order open) return Refused($"{t.Name} already has open order {open.Id}");
             if (!t.Requested) return Refused($"no guest is waiting at {t.Name}");
             var user = d.User(t.RequestUserId);
             var o = new Order { Id = ++d.LastOrderId, TableId = t.Id, Guests = t.Guests, CustomerName = user?.Name ?? "Guest", Created = DateTime.Now };
