@@ -13,7 +13,7 @@ namespace LanmeMex.Tests
         static (string, int, decimal) Line(OrderLine l) => (l.Name, l.Qty, l.Price);
 
         [Fact]
-        public void GridAndDrawerTreeAndDrawerRowPickTheCategory()
+        public void GridShowsFirstCategoryAndDrawerRowPicksIt()
         {
             using var app = new TestApp();
             var s = app.AtMenu();
@@ -22,7 +22,26 @@ namespace LanmeMex.Tests
             Assert.Contains("txtprice#1 TextView \"89.00 Kr\"", s);
             Assert.Contains("bottom LinearLayout [disabled]", s);
             Assert.Contains("noofitem TextView \" Cart is empty\"", s);
-            s = app.Run("tap imgmenu");
+            s = app.Run("tap imgmenu", "row grvOrder 0");
+            Assert.StartsWith("== MainMenu ==", s);
+            Assert.DoesNotContain("overlay", s);
+            s = app.Run("tap tvv#1");
+            Assert.Contains("catname TextView \"Drinks\"", s);
+            s = app.Run("tap txttreev");
+            Assert.Contains("catname TextView \"Starters\"", s);
+            Assert.Contains("txtname TextView \"Tomato Soup\"", s);
+            Assert.DoesNotContain("left_drawer", s);
+            s = app.Run("row grvOrder 1");
+            Assert.StartsWith("== ItemDetails ==", s);
+            Assert.Contains("txtname TextView \"Chicken Wings\"", s);
+        }
+
+        [Fact]
+        public void DrawerTreeExpandsAndLeafLoadsItsDishes()
+        {
+            using var app = new TestApp();
+            app.AtMenu();
+            var s = app.Run("tap imgmenu");
             Assert.Contains("tvv TextView \"  Food\"", s);
             Assert.Contains("tvv#1 TextView \"  Drinks\"", s);
             s = app.Run("tap tvv", "tap tvv#2");
@@ -36,16 +55,6 @@ namespace LanmeMex.Tests
             Assert.DoesNotContain("\"  Pizza\"", s);
             s = app.Run("tap imgcls");
             Assert.DoesNotContain("left_drawer", s);
-            s = app.Run("tap imgmenu", "row grvOrder 0");
-            Assert.StartsWith("== MainMenu ==", s);
-            Assert.DoesNotContain("overlay", s);
-            s = app.Run("tap txttreev");
-            Assert.Contains("catname TextView \"Starters\"", s);
-            Assert.Contains("txtname TextView \"Tomato Soup\"", s);
-            Assert.DoesNotContain("left_drawer", s);
-            s = app.Run("row grvOrder 1");
-            Assert.StartsWith("== ItemDetails ==", s);
-            Assert.Contains("txtname TextView \"Chicken Wings\"", s);
         }
 
         [Fact]
