@@ -146,7 +146,7 @@ namespace Device
             var activity = Host.Foreground ?? throw new CommandError("no app on screen");
             if (screen.TopDialog != null)
             {
-                if (screen.TopDialog.cancelable) screen.TopDialog.Dismiss();
+                if (screen.TopDialog.cancelable) screen.TopDialog.Cancel();
                 return;
             }
             var drawer = activity.content.Descendants().OfType<DrawerLayout>().FirstOrDefault(d => d.open.Count > 0);

@@ -27,6 +27,8 @@ namespace WebService
         public string ServiceUrl => BaseUrl + "app/webservice/";
         public Store Data { get; }
         public IReadOnlyList<string> Log { get { lock (log) return log.ToArray(); } }
+        /// <summary>Requests (names without ".php", e.g. "call_waiter") answered 500, as a failing server does.</summary>
+        public string[] Failing { get; set; } = Array.Empty<string>();
 
         Server(int port, string seedPath, string statePath)
         {
@@ -85,7 +87,7 @@ namespace WebService
             {
                 object reply;
                 var name = path.StartsWith("/app/webservice/") && path.EndsWith(".php") ? path[16..^4] : path.StartsWith("/staff/") ? "staff_" + path[7..] : "";
-                var method = c.Request.HttpMethod == "GET" ? typeof(Endpoints).GetMethod(name, BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly) : null;
+                var method = c.Request.HttpMethod == "GET" && !Failing.Contains(name) ? typeof(Endpoints).GetMethod(name, BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly) : null;
                 lock (Data)
                 {
                     try
@@ -93,7 +95,7 @@ namespace WebService
                         reply = method?.Invoke(endpoints, new object[] { new Query(c.Request.RawUrl) });
                         if (method == null)
                         {
-                            res.StatusCode = 404;
+                            res.StatusCode = Failing.Contains(name) ? 500 : 404;
                             reply = new { error = "unknown request " + c.Request.HttpMethod + " " + path };
                         }
                         body = Encoding.UTF8.GetBytes(JsonConvert.SerializeObject(reply, Json));

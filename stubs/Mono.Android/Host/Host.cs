@@ -3,7 +3,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
-using System.Threading;
 using Android.App;
 using Android.Content;
 
@@ -62,18 +61,11 @@ namespace AndroidHost
             NewProcess();
         }
 
-        internal static void Start(Intent intent) => Looper.Post(() => Launch(intent, Environment.TickCount64 + 2000));
+        internal static void Start(Intent intent) => Looper.Post(() => Launch(intent));
 
-        /// <summary>The system takes longer to start an activity than the app's requests in flight take to come back (bounded): those finish first.</summary>
-        static void Launch(Intent intent, long until)
+        static void Launch(Intent intent)
         {
             if (!IsCurrent(intent.context)) return;
-            if (Looper.Awaiting && Environment.TickCount64 < until)
-            {
-                Thread.Sleep(1);
-                Looper.Post(() => Launch(intent, until));
-                return;
-            }
             var previous = Foreground;
             previous?.Pause();
             var activity = (Activity)Activator.CreateInstance(intent.type);
@@ -81,22 +73,23 @@ namespace AndroidHost
             Stack.Add(activity);
             activity.Create();
             activity.Resume();
-            if (previous?.GetType().GetCustomAttribute<ActivityAttribute>()?.NoHistory == true) Stack.Remove(previous);
+            if (previous?.GetType().GetCustomAttribute<ActivityAttribute>()?.NoHistory == true && Stack.Remove(previous)) previous.Destroy();
         }
 
         internal static void Finish(Activity activity) => Looper.Post(() =>
         {
             if (!Stack.Contains(activity)) return;
-            activity.Pause();
             Stack.Remove(activity);
+            activity.Destroy();
             Foreground?.Resume();
         });
 
         internal static void FinishAll(Activity activity) => Looper.Post(() =>
         {
             if (!IsCurrent(activity)) return;
-            foreach (var a in Stack) a.Pause();
+            var finished = Stack.ToArray();
             Stack.Clear();
+            foreach (var a in finished) a.Destroy();
         });
 
         internal static void RequestPermissions(Activity activity, string[] permissions, int requestCode)

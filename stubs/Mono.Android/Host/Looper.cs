@@ -62,9 +62,6 @@ namespace AndroidHost
             return result;
         }
 
-        /// <summary>True while async work begun by the app (a request awaited in a handler...) has not come back.</summary>
-        internal static bool Awaiting => Volatile.Read(ref operations) > 0;
-
         internal static void BeginWork() => Interlocked.Increment(ref work);
         internal static void EndWork() => Interlocked.Decrement(ref work);
 

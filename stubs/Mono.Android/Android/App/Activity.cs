@@ -32,14 +32,23 @@ namespace Android.App
             get
             {
                 if (focus != null && content.Contains(focus)) return focus;
-                foreach (var v in content.Descendants()) if (v is EditText && v.Shown) return v;
+                foreach (var v in content.Descendants()) if (v is EditText && OnScreen(v)) return v;
                 return null;
             }
+        }
+
+        /// <summary>A view inside a hidden layout cannot take focus.</summary>
+        static bool OnScreen(View v)
+        {
+            for (; v != null; v = v.parent) if (!v.Shown) return false;
+            return true;
         }
 
         protected virtual void OnCreate(Bundle savedInstanceState) { }
 
         protected virtual void OnResume() { }
+
+        protected virtual void OnDestroy() { }
 
         public virtual void OnBackPressed() => Host.Finish(this);
 
@@ -71,6 +80,13 @@ namespace Android.App
             resumed = true;
             OnResume();
             Looper.Post(() => { if (resumed) foreach (var v in content.Descendants()) (v as SurfaceView)?.Created(); });
+        }
+
+        /// <summary>The system is done with the activity: it has been finished and left the stack.</summary>
+        internal void Destroy()
+        {
+            Pause();
+            OnDestroy();
         }
 
         internal void Pause()

@@ -34,6 +34,15 @@ namespace Android.App
         public void Hide() => Looper.RunOnUi(() => owner?.dialogs.Remove(this));
 
         public void Dismiss() => Hide();
+
+        public event EventHandler CancelEvent;
+
+        /// <summary>Back on a cancelable dialog: it is dismissed and its cancel listeners told.</summary>
+        internal void Cancel()
+        {
+            Dismiss();
+            CancelEvent?.Invoke(this, EventArgs.Empty);
+        }
     }
 
     public class AlertDialog : Dialog
