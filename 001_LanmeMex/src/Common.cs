@@ -65,7 +65,7 @@ namespace LanmeMex
             {
                 // Missing or non-numeric session values become 0 through ConvertToInt.
                 string addressbook_url = Common.getServiceURL() + "checkOrder.php?" + "table_id=" + ConvertToInt(Common.getsession("tableid")) + "&user_id=" + ConvertToInt(Common.getsession("userid"));
-                HttpClient http = new HttpClient();
+                using HttpClient http = new HttpClient();
 
                 var response = await http.GetStringAsync(addressbook_url);
                 string json = response;

@@ -202,35 +202,43 @@ namespace LanmeMex
                         // separator.
                         string requestText = Common.getServiceURL() + "add_item.php?menu_id=" + menuid + "&branch_id=" + branchid + "&table_id=" + tableid + "&plus=1&price_id=" + mitemid + "&qty=" + modifierquantity;
 
-                        HttpClient client = new HttpClient();
-                        string res = await client.GetStringAsync(requestText);
-                        string res1 = res.ToString();
-                        // The reply is wrapped in brackets before parsing, so the server payload
-                        // sits at jsontest[0]; the extra [0] below then indexes into that payload
-                        // as an array, which must hold an object with a "getItemAdded" array.
-                        string correct = "[" + res1 + "]";
-                        JArray jsontest = JArray.Parse(correct);
-                        JArray jsonArray = (JArray)jsontest[0][0]["getItemAdded"];
-                        if (jsonArray.Count > 0)
+                        try
                         {
-                            if (jsonArray[0]["status"].ToString() == "1")
+                            HttpClient client = new HttpClient();
+                            string res = await client.GetStringAsync(requestText);
+                            string res1 = res.ToString();
+                            // The reply is wrapped in brackets before parsing, so the server payload
+                            // sits at jsontest[0]; the extra [0] below then indexes into that payload
+                            // as an array, which must hold an object with a "getItemAdded" array.
+                            string correct = "[" + res1 + "]";
+                            JArray jsontest = JArray.Parse(correct);
+                            JArray jsonArray = (JArray)jsontest[0][0]["getItemAdded"];
+                            if (jsonArray.Count > 0)
                             {
-                                txtnamemodifier.Text = "0";
-                                modifierquantity = 0;
-                                bindCart(tableid);
-                                progress.Dismiss();
-                                AlertDialog1("Successful", "Your item is added successfully to your order.", "Ok");
+                                if (jsonArray[0]["status"].ToString() == "1")
+                                {
+                                    txtnamemodifier.Text = "0";
+                                    modifierquantity = 0;
+                                    bindCart(tableid);
+                                    progress.Dismiss();
+                                    AlertDialog1("Successful", "Your item is added successfully to your order.", "Ok");
+                                }
+                                else
+                                {
+                                    progress.Dismiss();
+                                }
+
+
                             }
                             else
                             {
                                 progress.Dismiss();
                             }
-
-
                         }
-                        else
+                        catch (System.Exception ex)
                         {
                             progress.Dismiss();
+                            AlertDialog("Check internet connectivity", "It seems internet is not working and we are unable to connect with our server", "Ok");
                         }
                     }
                     else
@@ -297,37 +305,45 @@ namespace LanmeMex
                     {
                         string requestText = Common.getServiceURL() + "add_sideorder.php?menu_id=" + menuid + "&branch_id=" + branchid + "&table_id=" + tableid + "&plus=1&price_id=0&sideorder_id=" + sideorderitemids + "&qty=" + sideorderquantity;
 
-                        HttpClient client = new HttpClient();
-                        string res = await client.GetStringAsync(requestText);
-                        string res1 = res.ToString();
-                        string correct = "[" + res1 + "]";
-                        JArray jsontest = JArray.Parse(correct);
-                        JArray jsonArray = (JArray)jsontest[0][0]["getItemAdded"];
-                        if (jsonArray.Count > 0)
+                        try
                         {
-                            if (jsonArray[0]["status"].ToString() == "1")
+                            HttpClient client = new HttpClient();
+                            string res = await client.GetStringAsync(requestText);
+                            string res1 = res.ToString();
+                            string correct = "[" + res1 + "]";
+                            JArray jsontest = JArray.Parse(correct);
+                            JArray jsonArray = (JArray)jsontest[0][0]["getItemAdded"];
+                            if (jsonArray.Count > 0)
                             {
-                                txtnameprice.Text = "0";
-                                sideorderquantity = 0;
-                                // Once one side order has been added, the next time the popup
-                                // opens it shows the plain continue button in place of "continue
-                                // without".
-                                sideordercount++;
-                                adpsideorder.strsideorderid = "";
-                                bindCart(tableid);
-                                progress.Dismiss();
-                                AlertDialog1("Successful", "Your item is added successfully to your order.", "Ok");
+                                if (jsonArray[0]["status"].ToString() == "1")
+                                {
+                                    txtnameprice.Text = "0";
+                                    sideorderquantity = 0;
+                                    // Once one side order has been added, the next time the popup
+                                    // opens it shows the plain continue button in place of "continue
+                                    // without".
+                                    sideordercount++;
+                                    adpsideorder.strsideorderid = "";
+                                    bindCart(tableid);
+                                    progress.Dismiss();
+                                    AlertDialog1("Successful", "Your item is added successfully to your order.", "Ok");
+                                }
+                                else
+                                {
+                                    progress.Dismiss();
+                                }
+
+
                             }
                             else
                             {
                                 progress.Dismiss();
                             }
-
-
                         }
-                        else
+                        catch (System.Exception ex)
                         {
                             progress.Dismiss();
+                            AlertDialog("Check internet connectivity", "It seems internet is not working and we are unable to connect with our server", "Ok");
                         }
                     }
                     else
@@ -417,21 +433,28 @@ namespace LanmeMex
             {
                 if (Common.isNetworkAvailable(this))
                 {
-                    var requestTextorderitemlist = Common.getServiceURL() + "call_waiter.php?table_id=" + tableid;
-
-                    HttpClient client = new HttpClient();
-                    string resorderitemlist = await client.GetStringAsync(requestTextorderitemlist);
-                    string res1orderitemlist = resorderitemlist.ToString();
-                    string correctorderitemlist = "[" + res1orderitemlist + "]";
-                    JArray jsontestorderitemlist = JArray.Parse(correctorderitemlist);
-                    JArray jsonArrayorderitemlist = (JArray)jsontestorderitemlist[0][0]["getCallWaiter"];
-                    if (jsonArrayorderitemlist.Count > 0)
+                    try
                     {
-                        // The status is parsed but never checked, so the confirmation appears
-                        // whenever the request completes without throwing.
-                        int status = Common.ConvertToInt(jsonArrayorderitemlist[0]["status"].ToString());
+                        var requestTextorderitemlist = Common.getServiceURL() + "call_waiter.php?table_id=" + tableid;
+
+                        HttpClient client = new HttpClient();
+                        string resorderitemlist = await client.GetStringAsync(requestTextorderitemlist);
+                        string res1orderitemlist = resorderitemlist.ToString();
+                        string correctorderitemlist = "[" + res1orderitemlist + "]";
+                        JArray jsontestorderitemlist = JArray.Parse(correctorderitemlist);
+                        JArray jsonArrayorderitemlist = (JArray)jsontestorderitemlist[0][0]["getCallWaiter"];
+                        if (jsonArrayorderitemlist.Count > 0)
+                        {
+                            // The status is parsed but never checked, so the confirmation appears
+                            // whenever the request completes without throwing.
+                            int status = Common.ConvertToInt(jsonArrayorderitemlist[0]["status"].ToString());
+                        }
+                        AlertDialog("Waiter Request Sent", "Thank you. Your waiter will shortly attend to your needs.", "Ok");
                     }
-                    AlertDialog("Waiter Request Sent", "Thank you. Your waiter will shortly attend to your needs.", "Ok");
+                    catch (System.Exception ex)
+                    {
+                        AlertDialog("Check internet connectivity", "It seems internet is not working and we are unable to connect with our server", "Ok");
+                    }
                 }
                 else
                 {
@@ -482,52 +505,59 @@ namespace LanmeMex
             int tablecheck = await Common.getcheckorder();
             if (tablecheck > 0)
             {
-                LinearLayout bottom = FindViewById<LinearLayout>(Resource.Id.bottom);
-                TextView txttotal = FindViewById<TextView>(Resource.Id.txttotal);
-                TextView txtnoofitem = FindViewById<TextView>(Resource.Id.txtnoofitem);
-                var requestTextorderitemlist = Common.getServiceURL() + "order_itemCount.php?table_id=" + tableid;
-
-                HttpClient client = new HttpClient();
-                string resorderitemlist = await client.GetStringAsync(requestTextorderitemlist);
-                string res1orderitemlist = resorderitemlist.ToString();
-                string correctorderitemlist = "[" + res1orderitemlist + "]";
-                JArray jsontestorderitemlist = JArray.Parse(correctorderitemlist);
-                // Unlike the other endpoints, the item count reply is read one level shallower, as
-                // jsontest[0]["getItemCount"] rather than jsontest[0][0][...], so its payload is a
-                // single object and not a nested array.
-                JArray jsonArrayorderitemlist = (JArray)jsontestorderitemlist[0]["getItemCount"];
-                if (jsonArrayorderitemlist.Count > 0)
+                try
                 {
-                    // A count of "0" shows the empty cart and disables the cart bar, so an empty
-                    // order cannot be opened.
-                    if (jsonArrayorderitemlist[0]["item_count"].ToString() == "0")
+                    LinearLayout bottom = FindViewById<LinearLayout>(Resource.Id.bottom);
+                    TextView txttotal = FindViewById<TextView>(Resource.Id.txttotal);
+                    TextView txtnoofitem = FindViewById<TextView>(Resource.Id.txtnoofitem);
+                    var requestTextorderitemlist = Common.getServiceURL() + "order_itemCount.php?table_id=" + tableid;
+
+                    HttpClient client = new HttpClient();
+                    string resorderitemlist = await client.GetStringAsync(requestTextorderitemlist);
+                    string res1orderitemlist = resorderitemlist.ToString();
+                    string correctorderitemlist = "[" + res1orderitemlist + "]";
+                    JArray jsontestorderitemlist = JArray.Parse(correctorderitemlist);
+                    // Unlike the other endpoints, the item count reply is read one level shallower, as
+                    // jsontest[0]["getItemCount"] rather than jsontest[0][0][...], so its payload is a
+                    // single object and not a nested array.
+                    JArray jsonArrayorderitemlist = (JArray)jsontestorderitemlist[0]["getItemCount"];
+                    if (jsonArrayorderitemlist.Count > 0)
+                    {
+                        // A count of "0" shows the empty cart and disables the cart bar, so an empty
+                        // order cannot be opened.
+                        if (jsonArrayorderitemlist[0]["item_count"].ToString() == "0")
+                        {
+                            txtnoofitem.Text = " Cart is empty";
+                            txttotal.Text = "Total 0.00 Kr";
+                            bottom.Enabled = false;
+                        }
+                        else
+                        {
+                            bottom.Enabled = true;
+                            txttotal.Text = " Total " + jsonArrayorderitemlist[0]["order_total"].ToString();
+                            // Any count of 1 or more takes this branch, so the "(s)" wording below is
+                            // reached only for counts that are not zero yet convert to below 1.
+                            if (Common.ConvertToInt(jsonArrayorderitemlist[0]["item_count"].ToString()) >= 1)
+                            {
+                                txtnoofitem.Text = jsonArrayorderitemlist[0]["item_count"].ToString() + " Item in cart";
+                            }
+                            else
+                            {
+                                txtnoofitem.Text = jsonArrayorderitemlist[0]["item_count"].ToString() + " Item (s) in cart";
+                            }
+                        }
+
+                    }
+                    else
                     {
                         txtnoofitem.Text = " Cart is empty";
                         txttotal.Text = "Total 0.00 Kr";
                         bottom.Enabled = false;
                     }
-                    else
-                    {
-                        bottom.Enabled = true;
-                        txttotal.Text = " Total " + jsonArrayorderitemlist[0]["order_total"].ToString();
-                        // Any count of 1 or more takes this branch, so the "(s)" wording below is
-                        // reached only for counts that are not zero yet convert to below 1.
-                        if (Common.ConvertToInt(jsonArrayorderitemlist[0]["item_count"].ToString()) >= 1)
-                        {
-                            txtnoofitem.Text = jsonArrayorderitemlist[0]["item_count"].ToString() + " Item in cart";
-                        }
-                        else
-                        {
-                            txtnoofitem.Text = jsonArrayorderitemlist[0]["item_count"].ToString() + " Item (s) in cart";
-                        }
-                    }
-
                 }
-                else
+                catch (System.Exception ex)
                 {
-                    txtnoofitem.Text = " Cart is empty";
-                    txttotal.Text = "Total 0.00 Kr";
-                    bottom.Enabled = false;
+                    AlertDialog("Check internet connectivity", "It seems internet is not working and we are unable to connect with our server", "Ok");
                 }
             }
             else
@@ -701,7 +731,8 @@ namespace LanmeMex
                         string correctitemdetail = "[" + res1itemdetail + "]";
                         JArray jsontestitemdetail = JArray.Parse(correctitemdetail);
                         // Any missing key or unexpected shape in the reply throws, and the catch
-                        // below only dismisses the spinner, so the screen stays unfilled.
+                        // below dismisses the spinner and shows the connectivity alert, so the
+                        // screen stays unfilled.
                         JArray jsonArrayitemdetail = (JArray)jsontestitemdetail.First["getItemDetail"];
                         JArray jsonArrayitemdetailside = (JArray)jsonArrayitemdetail[0]["item"]["sideorder"];
                         itemid = jsonArrayitemdetail[0]["item"]["menu_id"].ToString();
@@ -871,6 +902,7 @@ namespace LanmeMex
                     catch (System.Exception ex)
                     {
                         progress.Dismiss();
+                        AlertDialog("Check internet connectivity", "It seems internet is not working and we are unable to connect with our server", "Ok");
                     }
 
 

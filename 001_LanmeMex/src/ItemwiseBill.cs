@@ -101,30 +101,37 @@ namespace LanmeMex
             if (Common.isNetworkAvailable(this))
             {
 
-                string weburl = Common.getServiceURL() + "call_waiter.php?table_id=" + tableid + "";
-
-                var client = new HttpClient();
-
-                var response = await client.GetStringAsync(weburl);
-                string output = response.ToString();
-
-                // Wrapping the body in brackets lets JArray.Parse read it. The response is
-                // expected to be a JSON array itself, so jResults[0][0] is its first element.
-                output = "[" + output + "]";
-
-                JArray jResults = JArray.Parse(output);
-
-                JArray jparts = (JArray)jResults[0][0]["getCallWaiter"];
-
-                if (jparts.Count > 0)
+                try
                 {
-                    int result = Common.ConvertToInt(jparts[0]["status"].ToString());
+                    string weburl = Common.getServiceURL() + "call_waiter.php?table_id=" + tableid + "";
+
+                    var client = new HttpClient();
+
+                    var response = await client.GetStringAsync(weburl);
+                    string output = response.ToString();
+
+                    // Wrapping the body in brackets lets JArray.Parse read it. The response is
+                    // expected to be a JSON array itself, so jResults[0][0] is its first element.
+                    output = "[" + output + "]";
+
+                    JArray jResults = JArray.Parse(output);
+
+                    JArray jparts = (JArray)jResults[0][0]["getCallWaiter"];
+
+                    if (jparts.Count > 0)
+                    {
+                        int result = Common.ConvertToInt(jparts[0]["status"].ToString());
 
 
+                    }
+
+
+                    AlertDialog("Waiter Request", "Please wait waiter request sent", "Ok");
                 }
-
-
-                AlertDialog("Waiter Request", "Please wait waiter request sent", "Ok");
+                catch (Exception ex)
+                {
+                    AlertDialog("Check internet connectivity", "It seems internet is not working and we are unable to connect with our server", "Ok");
+                }
             }
             else
             {
@@ -157,63 +164,68 @@ namespace LanmeMex
                 layout_progressid.Visibility = ViewStates.Visible;
                 
 
-                string weburl = Common.getServiceURL()+ "split_itemwise.php?order_id=" + orderId + "";
+                try
+                {
+                    string weburl = Common.getServiceURL()+ "split_itemwise.php?order_id=" + orderId + "";
 
-                var client = new HttpClient();
+                    var client = new HttpClient();
 
-                var response = await client.GetStringAsync(weburl);
-                string output = response.ToString();
+                    var response = await client.GetStringAsync(weburl);
+                    string output = response.ToString();
 
-                // Here the response is expected to be a single JSON object, so after wrapping,
-                // First is that object and getSplitItem is read from it.
-                output = "[" + output + "]";
+                    // Here the response is expected to be a single JSON object, so after wrapping,
+                    // First is that object and getSplitItem is read from it.
+                    output = "[" + output + "]";
 
-                JArray jResults = JArray.Parse(output);
+                    JArray jResults = JArray.Parse(output);
 
-                JArray jparts = (JArray)jResults.First["getSplitItem"];
-                ScrollView scrl = (ScrollView)FindViewById<ScrollView>(Resource.Id.scrl);
-                LinearLayout linearLayoutcartaddon = FindViewById<LinearLayout>(Resource.Id.linearLayoutcart);
-                // Clearing the container first keeps a reload from stacking a second copy of the
-                // bill under the old one.
-                linearLayoutcartaddon.RemoveAllViews();
-                // personid only belongs to the add-items flow. Clearing it here means it is set
-                // again by the next Add Items tap.
-                personid = "";
-                mitems_splt = new List<StructureSplitItems>();
+                    JArray jparts = (JArray)jResults.First["getSplitItem"];
+                    ScrollView scrl = (ScrollView)FindViewById<ScrollView>(Resource.Id.scrl);
+                    LinearLayout linearLayoutcartaddon = FindViewById<LinearLayout>(Resource.Id.linearLayoutcart);
+                    // Clearing the container first keeps a reload from stacking a second copy of the
+                    // bill under the old one.
+                    linearLayoutcartaddon.RemoveAllViews();
+                    // personid only belongs to the add-items flow. Clearing it here means it is set
+                    // again by the next Add Items tap.
+                    personid = "";
+                    // check is worked out again from this bill, so a paid person on an earlier bill
+                    // does not change where Back goes.
+                    check = 0;
+                    mitems_splt = new List<StructureSplitItems>();
                 
               
 
-                // Each entry is one person. item_bill holds that person's name, items, totals,
-                // payment status and button flags.
-                for (int j = 0; j < jparts.Count; j++)
-                {
-
-                   
-
-                    TextView txtname = new TextView(this);
-                    txtname.Text = Common.ConvertToString(jparts[j]["item_bill"]["order_name"]);
-                    txtname.Gravity = GravityFlags.CenterVertical;
-                    txtname.SetHeight(ConvertPixelsToDp(35f));
-                    txtname.SetBackgroundColor(Color.ParseColor("#dadada"));
-                    txtname.SetTextColor(Color.Black);
-                    txtname.SetTypeface(null, TypefaceStyle.Bold);
-                    txtname.SetPadding(30, 0, 0, 0);
-                    LinearLayout.LayoutParams layoutParam_txttitletop = new LinearLayout.LayoutParams(
-                              ViewGroup.LayoutParams.MatchParent, ViewGroup.LayoutParams.WrapContent);
-                    layoutParam_txttitletop.Gravity = GravityFlags.Left;
-                    txtname.LayoutParameters = layoutParam_txttitletop;
-
-
-                   
-                    JArray jpart2 = (JArray)jparts[j]["item_bill"]["item"];
-                    linearLayoutcartaddon.AddView(txtname);
-
-                    // Type 1 makes the bold header row with Item, Total and Delete labels. Item
-                    // rows use type 0.
-                    linearLayoutcartaddon.AddView(SetSubitems("Item", "Total", 1, "", "", ""));
-
-                    if (jpart2.Count > 0)
+                    // Each entry is one person. item_bill holds that person's name, items, totals,
+                    // payment status and button flags.
+                    for (int j = 0; j < jparts.Count; j++)
                     {
+
+                   
+
+                        TextView txtname = new TextView(this);
+                        txtname.Text = Common.ConvertToString(jparts[j]["item_bill"]["order_name"]);
+                        txtname.Gravity = GravityFlags.CenterVertical;
+                        txtname.SetHeight(ConvertPixelsToDp(35f));
+                        txtname.SetBackgroundColor(Color.ParseColor("#dadada"));
+                        txtname.SetTextColor(Color.Black);
+                        txtname.SetTypeface(null, TypefaceStyle.Bold);
+                        txtname.SetPadding(30, 0, 0, 0);
+                        LinearLayout.LayoutParams layoutParam_txttitletop = new LinearLayout.LayoutParams(
+                                  ViewGroup.LayoutParams.MatchParent, ViewGroup.LayoutParams.WrapContent);
+                        layoutParam_txttitletop.Gravity = GravityFlags.Left;
+                        txtname.LayoutParameters = layoutParam_txttitletop;
+
+
+                   
+                        JArray jpart2 = (JArray)jparts[j]["item_bill"]["item"];
+                        linearLayoutcartaddon.AddView(txtname);
+
+                        // Type 1 makes the bold header row with Item, Total and Delete labels. Item
+                        // rows use type 0.
+                        linearLayoutcartaddon.AddView(SetSubitems("Item", "Total", 1, "", "", ""));
+
+                        if (jpart2.Count > 0)
+                        {
 
 
                         
@@ -222,121 +234,127 @@ namespace LanmeMex
 
 
 
-                        for (int k = 0; k < jpart2.Count; k++)
-                        {
+                            for (int k = 0; k < jpart2.Count; k++)
+                            {
 
-                            // Item rows carry item_id and person_id for the delete request. The
-                            // delete flag decides whether the delete icon responds to taps.
-                            linearLayoutcartaddon.AddView(SetSubitems(Common.ConvertToString(jpart2[k]["menu_name"]), Common.ConvertToString(jpart2[k]["order_item_price"]), 0, Common.ConvertToString(jpart2[k]["item_id"]), Common.ConvertToString(jpart2[k]["person_id"]),Common.ConvertToString(jpart2[k]["delete"])));
+                                // Item rows carry item_id and person_id for the delete request. The
+                                // delete flag decides whether the delete icon responds to taps.
+                                linearLayoutcartaddon.AddView(SetSubitems(Common.ConvertToString(jpart2[k]["menu_name"]), Common.ConvertToString(jpart2[k]["order_item_price"]), 0, Common.ConvertToString(jpart2[k]["item_id"]), Common.ConvertToString(jpart2[k]["person_id"]),Common.ConvertToString(jpart2[k]["delete"])));
 
                           
 
-                        }
+                            }
 
-                    }
+                        }
 
                     
 
-                    LinearLayout linearLayoutOption = new LinearLayout(this);
+                        LinearLayout linearLayoutOption = new LinearLayout(this);
 
-                    // With WeightSum 1, the left area (0.70) and the totals column (0.30) split
-                    // the row's spare width 70/30.
-                    linearLayoutOption.WeightSum = 1;
+                        // With WeightSum 1, the left area (0.70) and the totals column (0.30) split
+                        // the row's spare width 70/30.
+                        linearLayoutOption.WeightSum = 1;
 
-                    linearLayoutOption.Orientation = Orientation.Horizontal;
+                        linearLayoutOption.Orientation = Orientation.Horizontal;
 
-                    LinearLayout.LayoutParams paramslinearLayoutOption = new LinearLayout.LayoutParams(ViewGroup.LayoutParams.MatchParent, ViewGroup.LayoutParams.WrapContent);
-                    paramslinearLayoutOption.Weight = 1;
+                        LinearLayout.LayoutParams paramslinearLayoutOption = new LinearLayout.LayoutParams(ViewGroup.LayoutParams.MatchParent, ViewGroup.LayoutParams.WrapContent);
+                        paramslinearLayoutOption.Weight = 1;
 
-                    linearLayoutOption.LayoutParameters = paramslinearLayoutOption;
+                        linearLayoutOption.LayoutParameters = paramslinearLayoutOption;
 
-                    linearLayoutcartaddon.AddView(linearLayoutOption);
-
-
-
-                    LinearLayout linearLayoutleft = new LinearLayout(this);
-                    linearLayoutleft.SetBackgroundColor(Color.Red);
-
-                    linearLayoutleft.Orientation = Orientation.Vertical;
-
-                    LinearLayout.LayoutParams paramslinearLayoutleft = new LinearLayout.LayoutParams(ViewGroup.LayoutParams.MatchParent, ViewGroup.LayoutParams.WrapContent);
-                    paramslinearLayoutleft.Weight = (float)0.70;
-
-                    linearLayoutleft.LayoutParameters = paramslinearLayoutleft;
+                        linearLayoutcartaddon.AddView(linearLayoutOption);
 
 
-                    ImageView imgpaymentdone = new ImageView(this);
-                    imgpaymentdone.SetBackgroundResource(Resource.Drawable.paymenttickimg);
 
-                    // A "1" here shows the paid tick and sets the static check flag. Nothing in
-                    // this class sets check back to 0, so the back target stays OrderHistory
-                    // afterwards.
-                    if (Common.ConvertToString(jparts[j]["item_bill"]["payment_status"]) == "1")
-                    {
+                        LinearLayout linearLayoutleft = new LinearLayout(this);
+                        linearLayoutleft.SetBackgroundColor(Color.Red);
 
-                        imgpaymentdone.Visibility = ViewStates.Visible;
-                        check = 1;
+                        linearLayoutleft.Orientation = Orientation.Vertical;
+
+                        LinearLayout.LayoutParams paramslinearLayoutleft = new LinearLayout.LayoutParams(ViewGroup.LayoutParams.MatchParent, ViewGroup.LayoutParams.WrapContent);
+                        paramslinearLayoutleft.Weight = (float)0.70;
+
+                        linearLayoutleft.LayoutParameters = paramslinearLayoutleft;
+
+
+                        ImageView imgpaymentdone = new ImageView(this);
+                        imgpaymentdone.SetBackgroundResource(Resource.Drawable.paymenttickimg);
+
+                        // A "1" here shows the paid tick and sets the static check flag, which each
+                        // load clears first, so Back goes to OrderHistory only for a bill with a
+                        // paid person.
+                        if (Common.ConvertToString(jparts[j]["item_bill"]["payment_status"]) == "1")
+                        {
+
+                            imgpaymentdone.Visibility = ViewStates.Visible;
+                            check = 1;
                         
+                        }
+                        else
+                        {
+                            imgpaymentdone.Visibility = ViewStates.Gone;
+                        }
+
+                        LinearLayout.LayoutParams paramsimage = new LinearLayout.LayoutParams(ViewGroup.LayoutParams.WrapContent, ViewGroup.LayoutParams.WrapContent);
+                        imgpaymentdone.LayoutParameters = paramsimage;
+                        linearLayoutOption.AddView(imgpaymentdone);
+
+                        linearLayoutOption.AddView(linearLayoutleft);
+
+                        LinearLayout linearLayout1 = new LinearLayout(this);
+
+                        linearLayout1.Orientation = Orientation.Vertical;
+
+                        LinearLayout.LayoutParams paramslinearLaypout1 = new LinearLayout.LayoutParams(ViewGroup.LayoutParams.MatchParent, ViewGroup.LayoutParams.WrapContent);
+                        paramslinearLaypout1.Weight = (float)0.30;
+
+                        linearLayout1.LayoutParameters = paramslinearLaypout1;
+
+                        linearLayoutOption.AddView(linearLayout1);
+
+                        // The totals block reads total[0], so it is only built when the person has
+                        // items. A person with no items gets no subtotal, tax or tips lines.
+                        if (jpart2.Count > 0)
+                        {
+                            linearLayout1.AddView(SetPrice("Sub Total", Common.ConvertToString(jparts[j]["item_bill"]["total"][0]["subtotal"]), j, 0));
+                            linearLayout1.AddView(SetPrice("Tax", Common.ConvertToString(jparts[j]["item_bill"]["total"][0]["tax"]), j, 0));
+                            linearLayout1.AddView(SetPrice("Tips", Common.ConvertToString(jparts[j]["item_bill"]["total"][0]["tips"]), j, 0));
+                            linearLayout1.AddView(SetPrice("Total", Common.ConvertToString(jparts[j]["item_bill"]["total"][0]["total"]), j, 1));
+                        }
+
+                        // The Add Items, Add Tips and Make Payments buttons are added after every
+                        // person, including people with no items.
+                        linearLayoutcartaddon.AddView(SetButton(jparts,j));
+
+
                     }
-                    else
-                    {
-                        imgpaymentdone.Visibility = ViewStates.Gone;
-                    }
 
-                    LinearLayout.LayoutParams paramsimage = new LinearLayout.LayoutParams(ViewGroup.LayoutParams.WrapContent, ViewGroup.LayoutParams.WrapContent);
-                    imgpaymentdone.LayoutParameters = paramsimage;
-                    linearLayoutOption.AddView(imgpaymentdone);
-
-                    linearLayoutOption.AddView(linearLayoutleft);
-
-                    LinearLayout linearLayout1 = new LinearLayout(this);
-
-                    linearLayout1.Orientation = Orientation.Vertical;
-
-                    LinearLayout.LayoutParams paramslinearLaypout1 = new LinearLayout.LayoutParams(ViewGroup.LayoutParams.MatchParent, ViewGroup.LayoutParams.WrapContent);
-                    paramslinearLaypout1.Weight = (float)0.30;
-
-                    linearLayout1.LayoutParameters = paramslinearLaypout1;
-
-                    linearLayoutOption.AddView(linearLayout1);
-
-                    // The totals block reads total[0], so it is only built when the person has
-                    // items. A person with no items gets no subtotal, tax or tips lines.
-                    if (jpart2.Count > 0)
-                    {
-                        linearLayout1.AddView(SetPrice("Sub Total", Common.ConvertToString(jparts[j]["item_bill"]["total"][0]["subtotal"]), j, 0));
-                        linearLayout1.AddView(SetPrice("Tax", Common.ConvertToString(jparts[j]["item_bill"]["total"][0]["tax"]), j, 0));
-                        linearLayout1.AddView(SetPrice("Tips", Common.ConvertToString(jparts[j]["item_bill"]["total"][0]["tips"]), j, 0));
-                        linearLayout1.AddView(SetPrice("Total", Common.ConvertToString(jparts[j]["item_bill"]["total"][0]["total"]), j, 1));
-                    }
-
-                    // The Add Items, Add Tips and Make Payments buttons are added after every
-                    // person, including people with no items.
-                    linearLayoutcartaddon.AddView(SetButton(jparts,j));
-
-
+                    TextView txtname1 = new TextView(this);
+                    // The order total is read from the first person's entry. This assumes the response
+                    // holds at least one person; an empty list would fail on jparts[0].
+                    txtname1.Text = "Total  " + Common.ConvertToString(jparts[0]["item_bill"]["order_total"]);
+                    txtname1.Gravity = GravityFlags.Right;
+                    txtname1.SetHeight(ConvertPixelsToDp(40f));
+                    txtname1.SetBackgroundColor(Color.ParseColor("#ffffff"));
+                    txtname1.SetTextSize(Android.Util.ComplexUnitType.Sp, 16);
+                    txtname1.SetTextColor(Color.ParseColor("#f44336"));
+                    txtname1.SetTypeface(null, TypefaceStyle.Bold);
+                    txtname1.SetPadding(0, 22, 10, 0); 
+                    LinearLayout.LayoutParams layoutParam_txttotal = new LinearLayout.LayoutParams(
+                              ViewGroup.LayoutParams.MatchParent, ViewGroup.LayoutParams.WrapContent);
+                    layoutParam_txttotal.Gravity = GravityFlags.CenterVertical;
+                    layoutParam_txttotal.SetMargins(0, 5, 10, 5);
+                    txtname1.LayoutParameters = layoutParam_txttotal;
+                    linearLayoutcartaddon.AddView(txtname1);
+                    // The progress overlay is hidden here, or in the catch below when the request or
+                    // parsing throws.
+                    layout_progressid.Visibility = ViewStates.Gone;
                 }
-
-                TextView txtname1 = new TextView(this);
-                // The order total is read from the first person's entry. This assumes the response
-                // holds at least one person; an empty list would fail on jparts[0].
-                txtname1.Text = "Total  " + Common.ConvertToString(jparts[0]["item_bill"]["order_total"]);
-                txtname1.Gravity = GravityFlags.Right;
-                txtname1.SetHeight(ConvertPixelsToDp(40f));
-                txtname1.SetBackgroundColor(Color.ParseColor("#ffffff"));
-                txtname1.SetTextSize(Android.Util.ComplexUnitType.Sp, 16);
-                txtname1.SetTextColor(Color.ParseColor("#f44336"));
-                txtname1.SetTypeface(null, TypefaceStyle.Bold);
-                txtname1.SetPadding(0, 22, 10, 0); 
-                LinearLayout.LayoutParams layoutParam_txttotal = new LinearLayout.LayoutParams(
-                          ViewGroup.LayoutParams.MatchParent, ViewGroup.LayoutParams.WrapContent);
-                layoutParam_txttotal.Gravity = GravityFlags.CenterVertical;
-                layoutParam_txttotal.SetMargins(0, 5, 10, 5);
-                txtname1.LayoutParameters = layoutParam_txttotal;
-                linearLayoutcartaddon.AddView(txtname1);
-                // The progress overlay is hidden only on this path. If the request or parsing
-                // throws, it stays visible.
-                layout_progressid.Visibility = ViewStates.Gone;
+                catch (Exception ex)
+                {
+                    layout_progressid.Visibility = ViewStates.Gone;
+                    AlertDialog("Check internet connectivity", "It seems internet is not working and we are unable to connect with our server", "Ok");
+                }
             }
             else
             {
@@ -513,34 +531,41 @@ namespace LanmeMex
         {
             if (Common.isNetworkAvailable(this))
             {
-                string[] itemsplit = delitem.Split('~');
-
-                if (itemsplit.Length == 2)
+                try
                 {
+                    string[] itemsplit = delitem.Split('~');
 
-                    string weburl = Common.getServiceURL() + "delete_item.php?order_id=" + orderId + "&split_item_id=" + itemsplit[0] + "&person_id=" + itemsplit[1] + "";
+                    if (itemsplit.Length == 2)
+                    {
 
-                    var client = new HttpClient();
+                        string weburl = Common.getServiceURL() + "delete_item.php?order_id=" + orderId + "&split_item_id=" + itemsplit[0] + "&person_id=" + itemsplit[1] + "";
 
-                    var response = await client.GetStringAsync(weburl);
-                    string output = response.ToString();
+                        var client = new HttpClient();
 
-                    output = "[" + output + "]";
+                        var response = await client.GetStringAsync(weburl);
+                        string output = response.ToString();
 
-                    JArray jResults = JArray.Parse(output);
+                        output = "[" + output + "]";
 
-                    // The status is parsed but not checked; the bill is reloaded either way, so
-                    // the screen reflects whatever the server now holds.
-                    JArray jparts = (JArray)jResults[0][0]["getDeleteItemStatus"];
+                        JArray jResults = JArray.Parse(output);
 
-                    bool result = jparts[0]["status"].ToString() == "1";
+                        // The status is parsed but not checked; the bill is reloaded either way, so
+                        // the screen reflects whatever the server now holds.
+                        JArray jparts = (JArray)jResults[0][0]["getDeleteItemStatus"];
 
-                    // The static adapter selection is cleared so stale ticks are not sent by a
-                    // later Add Items save.
-                    adpsplititems.itemIds = "";
-                    bindmain();
+                        bool result = jparts[0]["status"].ToString() == "1";
+
+                        // The static adapter selection is cleared so stale ticks are not sent by a
+                        // later Add Items save.
+                        adpsplititems.itemIds = "";
+                        bindmain();
 
                    
+                    }
+                }
+                catch (Exception ex)
+                {
+                    AlertDialog("Check internet connectivity", "It seems internet is not working and we are unable to connect with our server", "Ok");
                 }
 
             }
@@ -728,9 +753,13 @@ namespace LanmeMex
             // itemsplit[1] is read before the Length check below. This relies on the Tag always
             // holding a '~', which SetButton guarantees.
             imgsave.Tag = itemsplit[1].ToString();
+            // The reused dialog keeps its handlers (Back closes it without clearing buildertips),
+            // so each is removed before it is added.
+            imgsave.Click -= Imptipsave_Click;
             imgsave.Click += Imptipsave_Click;
 
             ImageView imgclosebox = viewtips.FindViewById<ImageView>(Resource.Id.imgclsebox);
+            imgclosebox.Click -= Imgtipcancel_Click;
             imgclosebox.Click += Imgtipcancel_Click;
 
             EditText edtnote = viewtips.FindViewById<EditText>(Resource.Id.edtnote);
@@ -763,41 +792,48 @@ namespace LanmeMex
 
                 EditText edittext = viewtips.FindViewById<EditText>(Resource.Id.edtnote);
 
-                // The pattern accepts up to five digits, then one character of any kind, then up
-                // to two digits. For example, "120.50" matches. The empty-text check covers the
-                // blank case separately.
-                System.Text.RegularExpressions.Regex regex = new System.Text.RegularExpressions.Regex(@"^([0-9]{0,5}((.)[0-9]{0,2}))$");
+                // The pattern accepts up to five digits, then optionally a point or comma and up to
+                // two digits. For example, "120.50" matches. The empty-text check covers the blank
+                // case separately.
+                System.Text.RegularExpressions.Regex regex = new System.Text.RegularExpressions.Regex(@"^([0-9]{0,5}(([.,])[0-9]{0,2})?)$");
 
                 if (Common.ConvertToString(edittext.Text) != string.Empty && (regex.IsMatch(edittext.Text)))
                 {
 
-                    // The tip text goes into the query as typed; the regex above is its only
-                    // check.
-                    string weburl = Common.getServiceURL() + "item_addTip.php?order_id=" + orderId + "&person_id=" + itemid + "&tips=" + edittext.Text + "";
+                    try
+                    {
+                        // The tip text goes into the query as typed; the regex above is its only
+                        // check.
+                        string weburl = Common.getServiceURL() + "item_addTip.php?order_id=" + orderId + "&person_id=" + itemid + "&tips=" + edittext.Text + "";
 
-                    var client = new HttpClient();
+                        var client = new HttpClient();
 
-                    var response = await client.GetStringAsync(weburl);
-                    string output = response.ToString();
+                        var response = await client.GetStringAsync(weburl);
+                        string output = response.ToString();
 
-                    output = "[" + output + "]";
+                        output = "[" + output + "]";
 
-                    JArray jResults = JArray.Parse(output);
+                        JArray jResults = JArray.Parse(output);
 
-                    JArray jparts = (JArray)jResults[0][0]["getItemAddTipStatus"];
+                        JArray jparts = (JArray)jResults[0][0]["getItemAddTipStatus"];
 
-                    bool result = jparts[0]["status"].ToString() == "1";
+                        bool result = jparts[0]["status"].ToString() == "1";
 
-                    adpsplititems.itemIds = "";
+                        adpsplititems.itemIds = "";
 
 
 
-                    // The dialog is closed before the reload, so the refreshed tips show once
-                    // bindmain has finished.
-                    buildertips.Hide();
-                    buildertips = null;
+                        // The dialog is closed before the reload, so the refreshed tips show once
+                        // bindmain has finished.
+                        buildertips.Hide();
+                        buildertips = null;
 
-                    bindmain();
+                        bindmain();
+                    }
+                    catch (Exception ex)
+                    {
+                        AlertDialog("Check internet connectivity", "It seems internet is not working and we are unable to connect with our server", "Ok");
+                    }
                 }
                 else
                 {
@@ -818,83 +854,93 @@ namespace LanmeMex
         {
             if (Common.isNetworkAvailable(this))
             {
-                TextView textview = (TextView)sender;
-                // personid stays set until the next bindmain. AddItemsToPerson reads it when the
-                // user saves.
-                personid = textview.Tag.ToString();
-
-                mitems_splt = new List<StructureSplitItems>();
-
-
-                string weburl = Common.getServiceURL() + "select_item.php?order_id=" + orderId + "&person_id=" + personid.ToString() + "";
-
-                var client = new HttpClient();
-
-                var response = await client.GetStringAsync(weburl);
-                string output = response.ToString();
-
-                output = "[" + output + "]";
-
-                JArray jResults = JArray.Parse(output);
-
-                JArray jparts = (JArray)jResults.First["getSelectItem"];
-
-                for (int i = 0; i < jparts.Count; i++)
+                try
                 {
+                    TextView textview = (TextView)sender;
+                    // personid stays set until the next bindmain. AddItemsToPerson reads it when the
+                    // user saves.
+                    personid = textview.Tag.ToString();
+
+                    mitems_splt = new List<StructureSplitItems>();
 
 
+                    string weburl = Common.getServiceURL() + "select_item.php?order_id=" + orderId + "&person_id=" + personid.ToString() + "";
 
-                    mitems_splt.Add(new StructureSplitItems
+                    var client = new HttpClient();
+
+                    var response = await client.GetStringAsync(weburl);
+                    string output = response.ToString();
+
+                    output = "[" + output + "]";
+
+                    JArray jResults = JArray.Parse(output);
+
+                    JArray jparts = (JArray)jResults.First["getSelectItem"];
+
+                    for (int i = 0; i < jparts.Count; i++)
                     {
 
 
-                        person_id = Common.ConvertToString(((JValue)jparts[i]["person_id"]).ToString()),
-                        item_id = Common.ConvertToString(((JValue)jparts[i]["order_item_id"]).ToString()),
-                        menu_name = Common.ConvertToString(((JValue)jparts[i]["menu_name"]).ToString()),
-                        order_item_price = Common.ConvertToString(((JValue)jparts[i]["order_item_price"]).ToString()),
-                        delete = Common.ConvertToString(((JValue)jparts[i]["selected"]).ToString()),
-                    });
 
-                }
+                        mitems_splt.Add(new StructureSplitItems
+                        {
 
 
-                // The dialog is only created and shown when no filter dialog is currently held.
-                // Cancel and save both null builderFilter.
-                if (builderFilter == null)
-                {
-
-                    adpsplititems.itemIds = "";
-                    
-                     Viewfilter = LayoutInflater.Inflate(Resource.Layout.filtersplititems, null);
-                    builderFilter = new AlertDialog.Builder(this).Create();
-                    builderFilter.SetView(Viewfilter);
-                    builderFilter.SetCanceledOnTouchOutside(false);
-                    builderFilter.Show();
-
-
-                    ImageView imgcloseboxqrd = Viewfilter.FindViewById<ImageView>(Resource.Id.imgclsesplt);
-                    imgcloseboxqrd.Click += Imgcancel_Click;
-
-                    ImageView imgsavesplt = Viewfilter.FindViewById<ImageView>(Resource.Id.imgsavesplt);
-                    imgsavesplt.Click += Imgsave_Click;
-
-
-
-
-
-
-                    if (mitems_splt.Count > 0)
-                    {
-
-                        // The adapter's static counter and itemIds are reset before a new adapter
-                        // is bound, so selections from an earlier dialog do not carry over.
-                        adpsplititems.i = 0;
-                        ListView listViewspltitems = Viewfilter.FindViewById<ListView>(Resource.Id.listViewspltitems);
-                        listViewspltitems.Adapter = new adpsplititems(this, mitems_splt);
-
+                            person_id = Common.ConvertToString(((JValue)jparts[i]["person_id"]).ToString()),
+                            item_id = Common.ConvertToString(((JValue)jparts[i]["order_item_id"]).ToString()),
+                            menu_name = Common.ConvertToString(((JValue)jparts[i]["menu_name"]).ToString()),
+                            order_item_price = Common.ConvertToString(((JValue)jparts[i]["order_item_price"]).ToString()),
+                            delete = Common.ConvertToString(((JValue)jparts[i]["selected"]).ToString()),
+                        });
 
                     }
 
+
+                    // The dialog is only created and shown when no filter dialog is currently held.
+                    // Cancel and save both null builderFilter.
+                    if (builderFilter == null)
+                    {
+
+                        adpsplititems.itemIds = "";
+                    
+                         Viewfilter = LayoutInflater.Inflate(Resource.Layout.filtersplititems, null);
+                        builderFilter = new AlertDialog.Builder(this).Create();
+                        builderFilter.SetView(Viewfilter);
+                        builderFilter.SetCanceledOnTouchOutside(false);
+                        // Back cancels the dialog: it is cleared as the close icon clears it, so the
+                        // next Add Items tap opens it again.
+                        builderFilter.CancelEvent += Imgcancel_Click;
+                        builderFilter.Show();
+
+
+                        ImageView imgcloseboxqrd = Viewfilter.FindViewById<ImageView>(Resource.Id.imgclsesplt);
+                        imgcloseboxqrd.Click += Imgcancel_Click;
+
+                        ImageView imgsavesplt = Viewfilter.FindViewById<ImageView>(Resource.Id.imgsavesplt);
+                        imgsavesplt.Click += Imgsave_Click;
+
+
+
+
+
+
+                        if (mitems_splt.Count > 0)
+                        {
+
+                            // The adapter's static counter and itemIds are reset before a new adapter
+                            // is bound, so selections from an earlier dialog do not carry over.
+                            adpsplititems.i = 0;
+                            ListView listViewspltitems = Viewfilter.FindViewById<ListView>(Resource.Id.listViewspltitems);
+                            listViewspltitems.Adapter = new adpsplititems(this, mitems_splt);
+
+
+                        }
+
+                    }
+                }
+                catch (Exception ex)
+                {
+                    AlertDialog("Check internet connectivity", "It seems internet is not working and we are unable to connect with our server", "Ok");
                 }
 
 
@@ -961,29 +1007,36 @@ namespace LanmeMex
         {
             if (Common.isNetworkAvailable(this))
             {
-                string weburl = Common.getServiceURL() + "split_addItem.php?order_id=" + orderId + "&person_id=" + personid + "&item=" + ids.ToString() + "";
+                try
+                {
+                    string weburl = Common.getServiceURL() + "split_addItem.php?order_id=" + orderId + "&person_id=" + personid + "&item=" + ids.ToString() + "";
 
-                var client = new HttpClient();
+                    var client = new HttpClient();
 
-                var response = await client.GetStringAsync(weburl);
-                string output = response.ToString();
+                    var response = await client.GetStringAsync(weburl);
+                    string output = response.ToString();
 
-                output = "[" + output + "]";
+                    output = "[" + output + "]";
 
-                JArray jResults = JArray.Parse(output);
+                    JArray jResults = JArray.Parse(output);
 
-                JArray jparts = (JArray)jResults[0][0]["getSplitItemAddStatus"];
+                    JArray jparts = (JArray)jResults[0][0]["getSplitItemAddStatus"];
 
-                bool result = jparts[0]["status"].ToString() == "1";
+                    bool result = jparts[0]["status"].ToString() == "1";
 
-                // The selection, the dialog reference and the bill are reset in this order, so the
-                // next Add Items tap starts from an empty selection on a fresh dialog.
-                adpsplititems.itemIds = "";
+                    // The selection, the dialog reference and the bill are reset in this order, so the
+                    // next Add Items tap starts from an empty selection on a fresh dialog.
+                    adpsplititems.itemIds = "";
 
-                builderFilter.Hide();
-                builderFilter = null;
+                    builderFilter.Hide();
+                    builderFilter = null;
 
-                bindmain();
+                    bindmain();
+                }
+                catch (Exception ex)
+                {
+                    AlertDialog("Check internet connectivity", "It seems internet is not working and we are unable to connect with our server", "Ok");
+                }
 
             }
             else

@@ -55,7 +55,7 @@ namespace LanmeMex
         private void Lmainley_Click(object sender, EventArgs e)
         {
             InputMethodManager im = (InputMethodManager)GetSystemService(InputMethodService);
-            im.HideSoftInputFromWindow(CurrentFocus.WindowToken, HideSoftInputFlags.ImplicitOnly);
+            im.HideSoftInputFromWindow(CurrentFocus?.WindowToken, HideSoftInputFlags.ImplicitOnly);
         }
 
         private void Igback_Click(object sender, EventArgs e)
@@ -70,18 +70,25 @@ namespace LanmeMex
         {
             if (Common.isNetworkAvailable(this))
             {
-                string url = Common.getServiceURL() + "call_waiter.php?" + "table_id=" + tableid;
-                System.Net.Http.HttpClient client = new System.Net.Http.HttpClient();
-                string Url = await client.GetStringAsync(url);
-                string jsonstring = "" + Url + "";
-                string jsonstring2 = "[" + jsonstring + "]";
-                Newtonsoft.Json.Linq.JArray accountDetails = Newtonsoft.Json.Linq.JArray.Parse(jsonstring2);
-                var logindetail = (Newtonsoft.Json.Linq.JArray)accountDetails[0][0]["getCallWaiter"];
-                if (logindetail.Count > 0)
+                try
                 {
-                    int status = Common.ConvertToInt(logindetail[0]["status"].ToString());
+                    string url = Common.getServiceURL() + "call_waiter.php?" + "table_id=" + tableid;
+                    System.Net.Http.HttpClient client = new System.Net.Http.HttpClient();
+                    string Url = await client.GetStringAsync(url);
+                    string jsonstring = "" + Url + "";
+                    string jsonstring2 = "[" + jsonstring + "]";
+                    Newtonsoft.Json.Linq.JArray accountDetails = Newtonsoft.Json.Linq.JArray.Parse(jsonstring2);
+                    var logindetail = (Newtonsoft.Json.Linq.JArray)accountDetails[0][0]["getCallWaiter"];
+                    if (logindetail.Count > 0)
+                    {
+                        int status = Common.ConvertToInt(logindetail[0]["status"].ToString());
+                    }
+                    AlertDialog("Waiter Request", "Please wait waiter request sent", "Ok");
                 }
-                AlertDialog("Waiter Request", "Please wait waiter request sent", "Ok");
+                catch (Exception ex)
+                {
+                    AlertDialog("Check internet connectivity", "It seems internet is not working and we are unable to connect with our server", "Ok");
+                }
             }
             else
             {
@@ -143,6 +150,7 @@ namespace LanmeMex
                 catch (Exception ex)
                 {
                     sprogress.Visibility = ViewStates.Gone;
+                    AlertDialog("Check internet connectivity", "It seems internet is not working and we are unable to connect with our server", "Ok");
                 }
             }
             else

@@ -64,7 +64,7 @@ namespace LanmeMex
         private void Lmainley_Click(object sender, EventArgs e)
         {
             InputMethodManager im = (InputMethodManager)GetSystemService(InputMethodService);
-            im.HideSoftInputFromWindow(CurrentFocus.WindowToken, HideSoftInputFlags.ImplicitOnly);
+            im.HideSoftInputFromWindow(CurrentFocus?.WindowToken, HideSoftInputFlags.ImplicitOnly);
         }
 
         private async void Lnksignup_Click(object sender, EventArgs e)
@@ -124,25 +124,33 @@ namespace LanmeMex
                 }
 
 
-                string url = Common.getServiceURL() + "send_sms.php?" + "number=" + txtcode.Text + "" + txtnumber.Text;
-                System.Net.Http.HttpClient client = new System.Net.Http.HttpClient();
-                string Url = await client.GetStringAsync(url);
-                string jsonstring = "" + Url + "";
-                string jsonstring2 = "[" + jsonstring + "]";
-                Newtonsoft.Json.Linq.JArray accountDetails1 = Newtonsoft.Json.Linq.JArray.Parse(jsonstring2);
-                var logindetail1 = (Newtonsoft.Json.Linq.JArray)accountDetails1.First["getMessageCode"];
-                if (logindetail1.Count > 0)
+                try
                 {
-                    var messagecode = logindetail1[0]["verify_code"].ToString();
-                    messagecode = messagecode + "," + txtname.Text + "," + txtemail.Text + "," + txtcode.Text + "," + txtnumber.Text;
-                    Common.setsession("email", txtemail.Text.ToString());
-                    progress.Dismiss();
-                    Intent nextpage = new Intent(this, typeof(OTPscreen));
-                    nextpage.PutExtra("Code", messagecode);
-                    StartActivity(nextpage);
-                    OverridePendingTransition(Android.Resource.Animation.SlideInLeft, Android.Resource.Animation.SlideOutRight);
+                    string url = Common.getServiceURL() + "send_sms.php?" + "number=" + Uri.EscapeDataString(txtcode.Text + "" + txtnumber.Text);
+                    using System.Net.Http.HttpClient client = new System.Net.Http.HttpClient();
+                    string Url = await client.GetStringAsync(url);
+                    string jsonstring = "" + Url + "";
+                    string jsonstring2 = "[" + jsonstring + "]";
+                    Newtonsoft.Json.Linq.JArray accountDetails1 = Newtonsoft.Json.Linq.JArray.Parse(jsonstring2);
+                    var logindetail1 = (Newtonsoft.Json.Linq.JArray)accountDetails1.First["getMessageCode"];
+                    if (logindetail1.Count > 0)
+                    {
+                        var messagecode = logindetail1[0]["verify_code"].ToString();
+                        messagecode = messagecode + "," + txtname.Text + "," + txtemail.Text + "," + txtcode.Text + "," + txtnumber.Text;
+                        Common.setsession("email", txtemail.Text.ToString());
+                        progress.Dismiss();
+                        Intent nextpage = new Intent(this, typeof(OTPscreen));
+                        nextpage.PutExtra("Code", messagecode);
+                        StartActivity(nextpage);
+                        OverridePendingTransition(Android.Resource.Animation.SlideInLeft, Android.Resource.Animation.SlideOutRight);
+                    }
+                    else
+                    {
+                        progress.Dismiss();
+                        AlertDialog("Check internet connectivity", "It seems internet is not working and we are unable to connect with our server", "Ok");
+                    }
                 }
-                else
+                catch (Exception ex)
                 {
                     progress.Dismiss();
                     AlertDialog("Check internet connectivity", "It seems internet is not working and we are unable to connect with our server", "Ok");

@@ -119,58 +119,65 @@ namespace LanmeMex
             {
                 if (Common.isNetworkAvailable(cc))
                 {
-                    LinearLayout bottom = cc.FindViewById<LinearLayout>(Resource.Id.bottom);
-                    TextView txttotal = cc.FindViewById<TextView>(Resource.Id.txttotal);
-                    TextView txtnoofitem = cc.FindViewById<TextView>(Resource.Id.noofitem);
-
-
-                    string url = Common.getServiceURL() + "order_itemCount.php?table_id=" + tableid;
-                    var jsonResponse = string.Empty;
-                    HttpClient client = new HttpClient();
-                    jsonResponse = await client.GetStringAsync(url);
-
-                    // Wrapping the body in brackets turns the reply into a one-element array, so
-                    // jarr[0] is the reply object itself and getItemCount is read from its top
-                    // level.
-                    string joincontent = "[" + jsonResponse + "]";
-                    JArray jarr = JArray.Parse(joincontent);
-
-                    JArray objArray = (JArray)jarr[0]["getItemCount"];
-                    if (objArray.Count > 0)
+                    try
                     {
-                        // The count is compared as text, so only the exact string "0" counts as an
-                        // empty cart; any other value, such as "00", goes to the branch below.
-                        if (objArray[0]["item_count"].ToString() == "0")
+                        LinearLayout bottom = cc.FindViewById<LinearLayout>(Resource.Id.bottom);
+                        TextView txttotal = cc.FindViewById<TextView>(Resource.Id.txttotal);
+                        TextView txtnoofitem = cc.FindViewById<TextView>(Resource.Id.noofitem);
+
+
+                        string url = Common.getServiceURL() + "order_itemCount.php?table_id=" + tableid;
+                        var jsonResponse = string.Empty;
+                        HttpClient client = new HttpClient();
+                        jsonResponse = await client.GetStringAsync(url);
+
+                        // Wrapping the body in brackets turns the reply into a one-element array, so
+                        // jarr[0] is the reply object itself and getItemCount is read from its top
+                        // level.
+                        string joincontent = "[" + jsonResponse + "]";
+                        JArray jarr = JArray.Parse(joincontent);
+
+                        JArray objArray = (JArray)jarr[0]["getItemCount"];
+                        if (objArray.Count > 0)
+                        {
+                            // The count is compared as text, so only the exact string "0" counts as an
+                            // empty cart; any other value, such as "00", goes to the branch below.
+                            if (objArray[0]["item_count"].ToString() == "0")
+                            {
+                                txtnoofitem.Text = " Cart is empty";
+                                txttotal.Text = "Total 0.00 Kr";
+                                bottom.Enabled = false;
+                            }
+                            else
+                            {
+                                bottom.Enabled = true;
+                                // order_total is shown as the server sends it; only the empty case
+                                // writes a fixed "0.00 Kr".
+                                txttotal.Text = " Total " + objArray[0]["order_total"].ToString();
+                                // A count of 0 or 1, or text that does not parse, gets the singular
+                                // "Item".
+                                if (Common.ConvertToInt(objArray[0]["item_count"].ToString()) <= 1)
+                                {
+                                    txtnoofitem.Text = objArray[0]["item_count"].ToString() + " Item in cart";
+                                }
+                                else
+                                {
+                                    txtnoofitem.Text = objArray[0]["item_count"].ToString() + " Items in cart";
+                                }
+
+                            }
+
+                        }
+                        else
                         {
                             txtnoofitem.Text = " Cart is empty";
                             txttotal.Text = "Total 0.00 Kr";
                             bottom.Enabled = false;
                         }
-                        else
-                        {
-                            bottom.Enabled = true;
-                            // order_total is shown as the server sends it; only the empty case
-                            // writes a fixed "0.00 Kr".
-                            txttotal.Text = " Total " + objArray[0]["order_total"].ToString();
-                            // A count of 0 or 1, or text that does not parse, gets the singular
-                            // "Item".
-                            if (Common.ConvertToInt(objArray[0]["item_count"].ToString()) <= 1)
-                            {
-                                txtnoofitem.Text = objArray[0]["item_count"].ToString() + " Item in cart";
-                            }
-                            else
-                            {
-                                txtnoofitem.Text = objArray[0]["item_count"].ToString() + " Items in cart";
-                            }
-
-                        }
-
                     }
-                    else
+                    catch (Exception ex)
                     {
-                        txtnoofitem.Text = " Cart is empty";
-                        txttotal.Text = "Total 0.00 Kr";
-                        bottom.Enabled = false;
+                        AlertDialog("Check internet connectivity", "It seems internet is not working and we are unable to connect with our server", "Ok");
                     }
                 }
                 else
@@ -227,40 +234,48 @@ namespace LanmeMex
                 ListView left_drawer = FindViewById<ListView>(Resource.Id.left_drawer);
                 if (Common.isNetworkAvailable(this))
                 {
-                    string url = Common.getServiceURL() + "category_list.php?branch_id=" + branchid;
-                    var jsonResponse = string.Empty;
-                    HttpClient client = new HttpClient();
-                    jsonResponse = await client.GetStringAsync(url);
-
-                    string joincontent = "[" + jsonResponse + "]";
-                    JArray jarr = JArray.Parse(joincontent);
-
-                    JArray objArray = (JArray)jarr.First["getCategoryList"];
-                    if (objArray.Count > 0)
+                    try
                     {
-                        for (int i = 0; i < 1; i++)
-                        {
-                            // int.Parse throws on a non-numeric category_id, and this method has
-                            // no catch for it.
-                            mcat.Add(new structurecat { Id = int.Parse(objArray[i]["category_id"].ToString()), Name = objArray[i]["category_name"].ToString() });
-                        }
-                        TextView txtcategory = FindViewById<TextView>(Resource.Id.catname);
-                        txtcategory.Text = mcat[0].Name.ToString();
+                        string url = Common.getServiceURL() + "category_list.php?branch_id=" + branchid;
+                        var jsonResponse = string.Empty;
+                        HttpClient client = new HttpClient();
+                        jsonResponse = await client.GetStringAsync(url);
 
-                        // A category passed in through the intent takes priority over the first
-                        // category from the server, and its name replaces the heading.
-                        if (Common.ConvertToInt(strcatid) > 0)
+                        string joincontent = "[" + jsonResponse + "]";
+                        JArray jarr = JArray.Parse(joincontent);
+
+                        JArray objArray = (JArray)jarr.First["getCategoryList"];
+                        if (objArray.Count > 0)
                         {
-                            bindmenusubitem(strcatid, branchid);
-                            TextView txt = FindViewById<TextView>(Resource.Id.catname);
-                            txt.Text = strcategoryname;
-                        }
-                        else
-                        {
-                            bindmenusubitem(mcat[0].Id.ToString(), branchid);
-                        }
+                            for (int i = 0; i < 1; i++)
+                            {
+                                // int.Parse throws on a non-numeric category_id; the catch below
+                                // reports it.
+                                mcat.Add(new structurecat { Id = int.Parse(objArray[i]["category_id"].ToString()), Name = objArray[i]["category_name"].ToString() });
+                            }
+                            TextView txtcategory = FindViewById<TextView>(Resource.Id.catname);
+                            txtcategory.Text = mcat[0].Name.ToString();
+
+                            // A category passed in through the intent takes priority over the first
+                            // category from the server, and its name replaces the heading.
+                            if (Common.ConvertToInt(strcatid) > 0)
+                            {
+                                bindmenusubitem(strcatid, branchid);
+                                TextView txt = FindViewById<TextView>(Resource.Id.catname);
+                                txt.Text = strcategoryname;
+                            }
+                            else
+                            {
+                                bindmenusubitem(mcat[0].Id.ToString(), branchid);
+                            }
 
 
+                        }
+                    }
+                    catch (Exception ex)
+                    {
+                        progress.Dismiss();
+                        AlertDialog("Check internet connectivity", "It seems internet is not working and we are unable to connect with our server", "Ok");
                     }
                 }
                 else
@@ -318,20 +333,27 @@ namespace LanmeMex
                     // The confirmation appears before the request is sent, so it shows even if the
                     // call then fails.
                     AlertDialog("Waiter Request Sent", "Thank you. Your waiter will shortly attend to your needs.", "Ok");
-                    string url = Common.getServiceURL() + "call_waiter.php?table_id=" + tableid;
-                    var jsonResponse = string.Empty;
-                    HttpClient client = new HttpClient();
-                    jsonResponse = await client.GetStringAsync(url);
-
-                    string joincontent = "[" + jsonResponse + "]";
-                    JArray jarr = JArray.Parse(joincontent);
-
-                    // Here the reply must itself be a JSON array: jarr[0] is that array and
-                    // jarr[0][0] is its first element, which holds getCallWaiter.
-                    JArray objArray = (JArray)jarr[0][0]["getCallWaiter"];
-                    if (objArray.Count > 0)
+                    try
                     {
-                        int stts = Common.ConvertToInt(objArray[0]["status"].ToString());
+                        string url = Common.getServiceURL() + "call_waiter.php?table_id=" + tableid;
+                        var jsonResponse = string.Empty;
+                        HttpClient client = new HttpClient();
+                        jsonResponse = await client.GetStringAsync(url);
+
+                        string joincontent = "[" + jsonResponse + "]";
+                        JArray jarr = JArray.Parse(joincontent);
+
+                        // Here the reply must itself be a JSON array: jarr[0] is that array and
+                        // jarr[0][0] is its first element, which holds getCallWaiter.
+                        JArray objArray = (JArray)jarr[0][0]["getCallWaiter"];
+                        if (objArray.Count > 0)
+                        {
+                            int stts = Common.ConvertToInt(objArray[0]["status"].ToString());
+                        }
+                    }
+                    catch (Exception ex)
+                    {
+                        AlertDialog("Check internet connectivity", "It seems internet is not working and we are unable to connect with our server", "Ok");
                     }
                 }
                 else
@@ -523,6 +545,7 @@ namespace LanmeMex
                     catch (Exception ex)
                     {
                         progress.Dismiss();
+                        AlertDialog("Check internet connectivity", "It seems internet is not working and we are unable to connect with our server", "Ok");
                     }
                 }
                 else
@@ -554,7 +577,7 @@ namespace LanmeMex
                     {
                         string url = Common.getServiceURL() + "category_item.php?category_id=" + strid + "&branch_id=" + brachID;
                         var jsonResponse = string.Empty;
-                        HttpClient client = new HttpClient();
+                        using HttpClient client = new HttpClient();
                         jsonResponse = await client.GetStringAsync(url);
                         string joincontent = "[" + jsonResponse + "]";
                         mitems = new List<STRMainMenuSubCategory>();
@@ -611,6 +634,7 @@ namespace LanmeMex
                     catch (Exception ex)
                     {
                         progress.Dismiss();
+                        AlertDialog("Check internet connectivity", "It seems internet is not working and we are unable to connect with our server", "Ok");
                     }
                 }
                 else
@@ -635,49 +659,56 @@ namespace LanmeMex
             {
                 if (Common.isNetworkAvailable(this))
                 {
-                    LinearLayout bottom = FindViewById<LinearLayout>(Resource.Id.bottom);
-                    TextView txttotal = FindViewById<TextView>(Resource.Id.txttotal);
-                    TextView txtnoofitem = FindViewById<TextView>(Resource.Id.noofitem);
-
-                    string url = Common.getServiceURL() + "order_itemCount.php?table_id=" + tableid;
-                    var jsonResponse = string.Empty;
-                    HttpClient client = new HttpClient();
-                    jsonResponse = await client.GetStringAsync(url);
-
-                    string joincontent = "[" + jsonResponse + "]";
-                    JArray jarr = JArray.Parse(joincontent);
-
-                    JArray objArray = (JArray)jarr[0]["getItemCount"];
-                    if (objArray.Count > 0)
+                    try
                     {
-                        // Text comparison: only the exact string "0" empties the cart display.
-                        if (objArray[0]["item_count"].ToString() == "0")
+                        LinearLayout bottom = FindViewById<LinearLayout>(Resource.Id.bottom);
+                        TextView txttotal = FindViewById<TextView>(Resource.Id.txttotal);
+                        TextView txtnoofitem = FindViewById<TextView>(Resource.Id.noofitem);
+
+                        string url = Common.getServiceURL() + "order_itemCount.php?table_id=" + tableid;
+                        var jsonResponse = string.Empty;
+                        HttpClient client = new HttpClient();
+                        jsonResponse = await client.GetStringAsync(url);
+
+                        string joincontent = "[" + jsonResponse + "]";
+                        JArray jarr = JArray.Parse(joincontent);
+
+                        JArray objArray = (JArray)jarr[0]["getItemCount"];
+                        if (objArray.Count > 0)
+                        {
+                            // Text comparison: only the exact string "0" empties the cart display.
+                            if (objArray[0]["item_count"].ToString() == "0")
+                            {
+                                txtnoofitem.Text = " Cart is empty";
+                                txttotal.Text = "Total 0.00 Kr";
+                                bottom.Enabled = false;
+                            }
+                            else
+                            {
+                                bottom.Enabled = true;
+                                txttotal.Text = " Total " + objArray[0]["order_total"].ToString();
+                                // Counts of one or fewer get the singular wording.
+                                if (Common.ConvertToInt(objArray[0]["item_count"].ToString()) <= 1)
+                                {
+                                    txtnoofitem.Text = objArray[0]["item_count"].ToString() + " Item in cart";
+                                }
+                                else
+                                {
+                                    txtnoofitem.Text = objArray[0]["item_count"].ToString() + " Items in cart";
+                                }
+
+                            }
+                        }
+                        else
                         {
                             txtnoofitem.Text = " Cart is empty";
                             txttotal.Text = "Total 0.00 Kr";
                             bottom.Enabled = false;
                         }
-                        else
-                        {
-                            bottom.Enabled = true;
-                            txttotal.Text = " Total " + objArray[0]["order_total"].ToString();
-                            // Counts of one or fewer get the singular wording.
-                            if (Common.ConvertToInt(objArray[0]["item_count"].ToString()) <= 1)
-                            {
-                                txtnoofitem.Text = objArray[0]["item_count"].ToString() + " Item in cart";
-                            }
-                            else
-                            {
-                                txtnoofitem.Text = objArray[0]["item_count"].ToString() + " Items in cart";
-                            }
-
-                        }
                     }
-                    else
+                    catch (Exception ex)
                     {
-                        txtnoofitem.Text = " Cart is empty";
-                        txttotal.Text = "Total 0.00 Kr";
-                        bottom.Enabled = false;
+                        AlertDialog("Check internet connectivity", "It seems internet is not working and we are unable to connect with our server", "Ok");
                     }
                 }
                 else

@@ -120,7 +120,7 @@ namespace LanmeMex
 
         private void Lmainley_Click(object sender, EventArgs e)
         {
-            InputMethodManager manager = (InputMethodManager)GetSystemService(InputMethodService); manager.HideSoftInputFromWindow(CurrentFocus.WindowToken, HideSoftInputFlags.NotAlways);
+            InputMethodManager manager = (InputMethodManager)GetSystemService(InputMethodService); manager.HideSoftInputFromWindow(CurrentFocus?.WindowToken, HideSoftInputFlags.NotAlways);
         }
 
 
@@ -149,45 +149,53 @@ namespace LanmeMex
                     string validate_ver_code = txteditotp.Text;
                     if (validate_ver_code == code)
                     {
-                        string url =Common.getServiceURL()+"addUser.php?name=" + name + "&email=" + email + "&code=" + numcode + "&mobile=" + number + "&device=2";
-
-                        HttpClient hc = new HttpClient();
-                        string content = string.Empty;
-
-                        content = await hc.GetStringAsync(url);
-                        String result1 = content;
-
-                        String result = "[" + result1 + "]";
-                        JArray resutls = JArray.Parse(result);
-
-                        JArray checkLogin = (JArray)resutls.First["getRegisterDetail"];
-
-                        if (checkLogin.Count > 0)
+                        try
                         {
-                            progress.Dismiss();
-                            Common.setsession("userid", checkLogin[0]["status"].ToString()); ;
-                            Common.setsession("un", name.ToString());
-                            Context context = Android.App.Application.Context;
+                            string url =Common.getServiceURL()+"addUser.php?name=" + System.Uri.EscapeDataString(name) + "&email=" + System.Uri.EscapeDataString(email) + "&code=" + System.Uri.EscapeDataString(numcode) + "&mobile=" + System.Uri.EscapeDataString(number) + "&device=2";
 
+                            HttpClient hc = new HttpClient();
+                            string content = string.Empty;
 
-                            AppPreferences tutorialAppPreferences = new AppPreferences(context);
+                            content = await hc.GetStringAsync(url);
+                            String result1 = content;
 
-                            if (tutorialAppPreferences.getAccessKey() == "")
+                            String result = "[" + result1 + "]";
+                            JArray resutls = JArray.Parse(result);
+
+                            JArray checkLogin = (JArray)resutls.First["getRegisterDetail"];
+
+                            if (checkLogin.Count > 0)
                             {
-                                string accessKeyValue = "1";
-                                tutorialAppPreferences.saveAccessKey(accessKeyValue);
-                                this.StartActivity(new Intent(Android.App.Application.Context, typeof(Tutorial)));
-                                OverridePendingTransition(Resource.Animation.abc_fade_in, Resource.Animation.abc_fade_out);
+                                progress.Dismiss();
+                                Common.setsession("userid", checkLogin[0]["status"].ToString()); ;
+                                Common.setsession("un", name.ToString());
+                                Context context = Android.App.Application.Context;
+
+
+                                AppPreferences tutorialAppPreferences = new AppPreferences(context);
+
+                                if (tutorialAppPreferences.getAccessKey() == "")
+                                {
+                                    string accessKeyValue = "1";
+                                    tutorialAppPreferences.saveAccessKey(accessKeyValue);
+                                    this.StartActivity(new Intent(Android.App.Application.Context, typeof(Tutorial)));
+                                    OverridePendingTransition(Resource.Animation.abc_fade_in, Resource.Animation.abc_fade_out);
+                                }
+                                else
+                                {
+                                    this.StartActivity(new Intent(Android.App.Application.Context, typeof(QRscan)));
+                                    OverridePendingTransition(Resource.Animation.abc_fade_in, Resource.Animation.abc_fade_out);
+                                }
                             }
                             else
                             {
-                                this.StartActivity(new Intent(Android.App.Application.Context, typeof(QRscan)));
-                                OverridePendingTransition(Resource.Animation.abc_fade_in, Resource.Animation.abc_fade_out);
+                                progress.Dismiss();
                             }
                         }
-                        else
+                        catch (Exception ex)
                         {
                             progress.Dismiss();
+                            AlertDialog("Check internet connectivity", "It seems internet is not working and we are unable to connect with our server", "Ok");
                         }
                     }
                     else
@@ -209,24 +217,32 @@ namespace LanmeMex
             if (Common.isNetworkAvailable(this))
             {
                 progress.Show();
-                string url = Common.getServiceURL()+"send_sms.php?number=" + numcode + number;
-
-                HttpClient hc = new HttpClient();
-                string content = string.Empty;
-
-                content = await hc.GetStringAsync(url);
-                String result1 = content;
-
-                String result = "[" + result1 + "]";
-                JArray resutls = JArray.Parse(result);
-
-                JArray checkLogin = (JArray)resutls.First["getMessageCode"];
-
-                if (checkLogin.Count > 0)
+                try
                 {
-                    code = checkLogin[0]["verify_code"].ToString();
+                    string url = Common.getServiceURL()+"send_sms.php?number=" + System.Uri.EscapeDataString(numcode + number);
+
+                    HttpClient hc = new HttpClient();
+                    string content = string.Empty;
+
+                    content = await hc.GetStringAsync(url);
+                    String result1 = content;
+
+                    String result = "[" + result1 + "]";
+                    JArray resutls = JArray.Parse(result);
+
+                    JArray checkLogin = (JArray)resutls.First["getMessageCode"];
+
+                    if (checkLogin.Count > 0)
+                    {
+                        code = checkLogin[0]["verify_code"].ToString();
+                    }
+                    progress.Dismiss();
                 }
-                progress.Dismiss();
+                catch (Exception ex)
+                {
+                    progress.Dismiss();
+                    AlertDialog("Check internet connectivity", "It seems internet is not working and we are unable to connect with our server", "Ok");
+                }
             }
             else
             {

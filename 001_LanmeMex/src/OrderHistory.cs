@@ -304,9 +304,13 @@ namespace LanmeMex
             get { return instance; }
         }
 
+        /// <summary>
+        /// Elapsed runs on a pool thread; the refresh is posted to the UI thread, where its dialogs
+        /// and activity starts belong and where overlapping refreshes cannot interleave.
+        /// </summary>
         private void myEvent(object source, ElapsedEventArgs e)
         {
-            bindorderHistory(tableid);
+            RunOnUiThread(() => bindorderHistory(tableid));
         }
 
         /// <summary>
@@ -405,9 +409,8 @@ namespace LanmeMex
         }
 
         /// <summary>
-        /// A network error or bad response here is not caught, and since this is async void, it
-        /// propagates unobserved. The "Request Sent" message is shown whatever status the server
-        /// returns.
+        /// A network error or bad response shows the connectivity alert. The "Request Sent" message
+        /// is shown whatever status the server returns.
         /// </summary>
         private async void Imgwaiter_Click(object sender, EventArgs e)
         {
@@ -415,19 +418,26 @@ namespace LanmeMex
             {
                 if (Common.isNetworkAvailable(this))
                 {
-                    var uri = Common.getServiceURL() + "call_waiter.php?table_id=" + tableid;
-
-                    HttpClient client = new HttpClient();
-                    var response = await client.GetStringAsync(uri);
-
-                    var jsonresponse = "[" + response + "]";
-                    var jarrays = JArray.Parse(jsonresponse);
-                    var Rows = (JArray)jarrays[0][0]["getCallWaiter"];
-                    if (Rows.Count > 0)
+                    try
                     {
-                        var success = Common.ConvertToInt(Rows[0]["status"].ToString());
+                        var uri = Common.getServiceURL() + "call_waiter.php?table_id=" + tableid;
+
+                        HttpClient client = new HttpClient();
+                        var response = await client.GetStringAsync(uri);
+
+                        var jsonresponse = "[" + response + "]";
+                        var jarrays = JArray.Parse(jsonresponse);
+                        var Rows = (JArray)jarrays[0][0]["getCallWaiter"];
+                        if (Rows.Count > 0)
+                        {
+                            var success = Common.ConvertToInt(Rows[0]["status"].ToString());
+                        }
+                        AlertDialog("Waiter Request Sent", "Thank you.Your waiter will shortly attend to your needs.", "Ok");
                     }
-                    AlertDialog("Waiter Request Sent", "Thank you.Your waiter will shortly attend to your needs.", "Ok");
+                    catch (Exception ex)
+                    {
+                        AlertDialog("Check internet connectivity", "It seems internet is not working and we are unable to connect with our server", "Ok");
+                    }
                 }
                 else
                 {
@@ -520,33 +530,45 @@ namespace LanmeMex
 
                             // orderid comes from the last refresh; when no refresh has succeeded
                             // yet, it is sent as an empty value.
-                            var urimakepayment = Common.getServiceURL() + "make_Payment.php?table_id=" + tableid + "&order_id=" + orderid;
-                            HttpClient clientmakepayment = new HttpClient();
-                            var responsemakepayment = await clientmakepayment.GetStringAsync(urimakepayment);
-
-                            var jsonresponsemakepayment = "[" + responsemakepayment + "]";
-                            var jarraysmakepayment = JArray.Parse(jsonresponsemakepayment);
-                            var Rowsmakepayment = (JArray)jarraysmakepayment[0][0]["getPayment"];
-                            if (Rowsmakepayment.Count > 0)
+                            try
                             {
-                                // The refresh is stopped before the confirmation dialog, so
-                                // display_button cannot change the buttons while the guest is
-                                // deciding. The timer is not restarted if the guest answers No.
-                                myTimer.Enabled = false;
-                                myTimer.Stop();
-                                // Status values 1, 2 and 3 all lead to the confirmation dialog;
-                                // any other value is reported as a failure. An empty "getPayment"
-                                // array shows nothing and leaves the progress dialog open.
-                                if (Rowsmakepayment[0]["status"].ToString() == "1" || Rowsmakepayment[0]["status"].ToString() == "2" || Rowsmakepayment[0]["status"].ToString() == "3")
+                                var urimakepayment = Common.getServiceURL() + "make_Payment.php?table_id=" + tableid + "&order_id=" + orderid;
+                                HttpClient clientmakepayment = new HttpClient();
+                                var responsemakepayment = await clientmakepayment.GetStringAsync(urimakepayment);
+
+                                var jsonresponsemakepayment = "[" + responsemakepayment + "]";
+                                var jarraysmakepayment = JArray.Parse(jsonresponsemakepayment);
+                                var Rowsmakepayment = (JArray)jarraysmakepayment[0][0]["getPayment"];
+                                if (Rowsmakepayment.Count > 0)
                                 {
-                                     progress.Dismiss();
-                                    AlertDialog1("Make Payment", "Are you sure you would like to make your payment ? You won't be able to order once your payment is initialised. ", "Ok");
+                                    // The refresh is stopped before the confirmation dialog, so
+                                    // display_button cannot change the buttons while the guest is
+                                    // deciding. The timer is not restarted if the guest answers No.
+                                    myTimer.Enabled = false;
+                                    myTimer.Stop();
+                                    // Status values 1, 2 and 3 all lead to the confirmation dialog;
+                                    // any other value is reported as a failure. An empty "getPayment"
+                                    // array shows nothing and only closes the progress dialog.
+                                    if (Rowsmakepayment[0]["status"].ToString() == "1" || Rowsmakepayment[0]["status"].ToString() == "2" || Rowsmakepayment[0]["status"].ToString() == "3")
+                                    {
+                                         progress.Dismiss();
+                                        AlertDialog1("Make Payment", "Are you sure you would like to make your payment ? You won't be able to order once your payment is initialised. ", "Ok");
+                                    }
+                                    else
+                                    {
+                                        progress.Dismiss();
+                                        AlertDialog("Fail", "Payment process fail", "Ok");
+                                    }
                                 }
                                 else
                                 {
                                     progress.Dismiss();
-                                    AlertDialog("Fail", "Payment process fail", "Ok");
                                 }
+                            }
+                            catch (Exception ex)
+                            {
+                                progress.Dismiss();
+                                AlertDialog("Check internet connectivity", "It seems internet is not working and we are unable to connect with our server", "Ok");
                             }
                             break;
                     }
@@ -703,9 +725,8 @@ namespace LanmeMex
 
                                 if (pagingid == "1")
                                 {
-                                    // This method can run from the timer's Elapsed event on a pool
-                                    // thread, so every view change is posted to the view's queue
-                                    // rather than set here.
+                                    // Every view change is posted to the view's queue; the timer's
+                                    // ticks reach this method on the UI thread through myEvent.
                                     btnplaceorder.Post(delegate ()
                                     {
                                         lnbottom.Visibility = ViewStates.Visible;

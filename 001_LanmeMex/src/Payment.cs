@@ -14,6 +14,7 @@ using System.Collections.Generic;
 using Java.IO;
 using File = Java.IO.File;
 using System.Net.Http;
+using System.Threading.Tasks;
 
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
@@ -104,31 +105,38 @@ namespace LanmeMex
         {
             if (Common.isNetworkAvailable(this))
             {
-                string url =Common.getServiceURL()+"call_waiter.php?table_id="+tableid;
-
-                HttpClient hc = new HttpClient();
-                string content = string.Empty;
-
-                content = await hc.GetStringAsync(url);
-                String result1 = content;
-
-                String result = "[" + result1 + "]";
-                JArray resutls = JArray.Parse(result);
-                
-                JArray checkLogin = (JArray)resutls[0][0]["getCallWaiter"];
-
-                if (checkLogin.Count > 0)
+                try
                 {
-                    int status = Common.ConvertToInt(checkLogin[0]["status"].ToString());
+                    string url =Common.getServiceURL()+"call_waiter.php?table_id="+tableid;
+
+                    HttpClient hc = new HttpClient();
+                    string content = string.Empty;
+
+                    content = await hc.GetStringAsync(url);
+                    String result1 = content;
+
+                    String result = "[" + result1 + "]";
+                    JArray resutls = JArray.Parse(result);
+                
+                    JArray checkLogin = (JArray)resutls[0][0]["getCallWaiter"];
+
+                    if (checkLogin.Count > 0)
+                    {
+                        int status = Common.ConvertToInt(checkLogin[0]["status"].ToString());
+                    }
+                    AlertDialog("Waiter Request", "Please wait waiter request sent", "Ok");
                 }
-                AlertDialog("Waiter Request", "Please wait waiter request sent", "Ok");
+                catch (Exception ex)
+                {
+                    AlertDialog("Check internet connectivity", "It seems internet is not working and we are unable to connect with our server", "Ok");
+                }
             }
             else
             {
                 AlertDialog("Check internet connectivity", "It seems internet is not working and we are unable to connect with our server", "Ok");
             }
         }
-        private void Btncontinue_Click(object sender, EventArgs e)
+        private async void Btncontinue_Click(object sender, EventArgs e)
         {
             EditText txtperson = FindViewById<EditText>(Resource.Id.txtperson);
             if (selectoption == 1)
@@ -152,7 +160,8 @@ namespace LanmeMex
                     }
                     else
                     {
-                        setsplititem();
+                        // The split is saved before the bill that shows it opens.
+                        await setsplititem();
                         var intent = new Intent(this, typeof(ItemwiseBill));
                         intent.PutExtra("Orderid", orderid);
                         StartActivity(intent);
@@ -178,7 +187,7 @@ namespace LanmeMex
                     }
                     else
                     {
-                        setsplitperson();
+                        await setsplitperson();
                         var intent = new Intent(this, typeof(PersonwiseBill));
                         intent.PutExtra("Orderid", orderid);
                         StartActivity(intent);
@@ -288,7 +297,7 @@ namespace LanmeMex
                 selectoption = 2;
             }
         }
-        public async void setsplitperson()
+        public async Task setsplitperson()
         {
             if (Common.isNetworkAvailable(this))
             {
@@ -336,7 +345,7 @@ namespace LanmeMex
                 AlertDialog("Check internet connectivity", "It seems internet is not working and we are unable to connect with our server", "Ok");
             }
         }
-        public async void setsplititem()
+        public async Task setsplititem()
         {
             if (Common.isNetworkAvailable(this))
             {

@@ -80,19 +80,26 @@ namespace LanmeMex
         {
             if (Common.isNetworkAvailable(this))
             {
-                var url = Common.getServiceURL() + "call_waiter.php?table_id=" + tableid;
-                var httpClient = new HttpClient();
-                var restul = await httpClient.GetStringAsync(url);
-                var contents = restul;
-
-                var strmenu = "[" + contents + "]";
-                JArray jsonmenu = JArray.Parse(strmenu);
-                var details = (JArray)jsonmenu[0][0]["getCallWaiter"];
-                if (details.Count > 0)
+                try
                 {
-                    int getstatus = Common.ConvertToInt(details[0]["status"].ToString());
+                    var url = Common.getServiceURL() + "call_waiter.php?table_id=" + tableid;
+                    using var httpClient = new HttpClient();
+                    var restul = await httpClient.GetStringAsync(url);
+                    var contents = restul;
+
+                    var strmenu = "[" + contents + "]";
+                    JArray jsonmenu = JArray.Parse(strmenu);
+                    var details = (JArray)jsonmenu[0][0]["getCallWaiter"];
+                    if (details.Count > 0)
+                    {
+                        int getstatus = Common.ConvertToInt(details[0]["status"].ToString());
+                    }
+                    AlertDialog("Waiter Request", "Please wait waiter request sent", "Ok");
                 }
-                AlertDialog("Waiter Request", "Please wait waiter request sent", "Ok");
+                catch (Exception ex)
+                {
+                    AlertDialog("Check internet connectivity", "It seems internet is not working and we are unable to connect with our server", "Ok");
+                }
             }
             else
             {
@@ -101,11 +108,13 @@ namespace LanmeMex
 
         }
         /// <summary>
-        /// Loads the per-person split from the server; any failure in fetching or parsing is
-        /// swallowed and leaves the list and total unchanged.
+        /// Loads the per-person split from the server; any failure in fetching or parsing shows
+        /// the connectivity alert and leaves the list and total unchanged.
         /// </summary>
         public async void bindperson()
         {
+            // The rows drawn for this bill set check again when a person has paid.
+            check = 0;
             if (Common.isNetworkAvailable(this))
             {
                 ListView lvpersonwise = FindViewById<ListView>(Resource.Id.lvpersonwise);
@@ -120,7 +129,7 @@ namespace LanmeMex
                     JArray jsonmenu = JArray.Parse(strmenu);
                     var details = jsonmenu.First["getPersonpayment"] as JArray;
                     // Assumes the first payment entry holds person_detail with a Person_pay array;
-                    // otherwise the outer catch swallows the error.
+                    // otherwise the outer catch reports the error.
                     var personnames = (JArray)details[0]["person_detail"]["Person_pay"];
                     mitems_personwise = new List<Structurepersonwise>();
                     // With no persons no adapter is set, so a list from an earlier load stays as
@@ -153,7 +162,10 @@ namespace LanmeMex
                     // The total is shown even when the person list is empty.
                     txtresult.Text = details[0]["person_detail"]["total"].ToString();
                 }
-                catch (Exception ex) { }
+                catch (Exception ex)
+                {
+                    AlertDialog("Check internet connectivity", "It seems internet is not working and we are unable to connect with our server", "Ok");
+                }
               
             }
             else

@@ -83,22 +83,29 @@ namespace LanmeMex
             {
 
             
-            string urlwaiter = Common.getServiceURL() + "call_waiter.php?table_id=" + tableid;
-            HttpClient clientwaiter = new HttpClient();
-            var contentwaiter = await clientwaiter.GetStringAsync(urlwaiter);
-                string json3 = contentwaiter;
-                // The body is wrapped in brackets so it always parses as an array. [0] is then the
-                // body itself, and the body must be an array whose first element holds
-                // "getCallWaiter".
-                string jso = "[" + json3 + "]";
-                JArray getCityArr = JArray.Parse(jso);
-                JArray getemployess = (JArray)getCityArr[0][0]["getCallWaiter"];
-                if (getemployess.Count > 0)
+                try
                 {
-                  var status=  Common.ConvertToInt(getemployess[0]["status"].ToString());
+                    string urlwaiter = Common.getServiceURL() + "call_waiter.php?table_id=" + tableid;
+                    HttpClient clientwaiter = new HttpClient();
+                    var contentwaiter = await clientwaiter.GetStringAsync(urlwaiter);
+                    string json3 = contentwaiter;
+                    // The body is wrapped in brackets so it always parses as an array. [0] is then the
+                    // body itself, and the body must be an array whose first element holds
+                    // "getCallWaiter".
+                    string jso = "[" + json3 + "]";
+                    JArray getCityArr = JArray.Parse(jso);
+                    JArray getemployess = (JArray)getCityArr[0][0]["getCallWaiter"];
+                    if (getemployess.Count > 0)
+                    {
+                      var status=  Common.ConvertToInt(getemployess[0]["status"].ToString());
+                    }
+                   // The confirmation shows whether or not the response listed any status.
+                   AlertDialog("Waiter Request", "Please wait waiter request sent", "Ok");
                 }
-               // The confirmation shows whether or not the response listed any status.
-               AlertDialog("Waiter Request", "Please wait waiter request sent", "Ok");
+                catch (Exception ex)
+                {
+                    AlertDialog("Check internet connectivity", "It seems internet is not working and we are unable to connect with our server", "Ok");
+                }
             }
             else
             {
@@ -171,6 +178,7 @@ namespace LanmeMex
             catch (Exception ex)
             {
                 progressbarlayout.Visibility = ViewStates.Gone;
+                AlertDialog("Check internet connectivity", "It seems internet is not working and we are unable to connect with our server", "Ok");
             }
             }
             else
@@ -263,9 +271,9 @@ namespace LanmeMex
 
             
             EditText txtnote = Viewfilter.FindViewById<EditText>(Resource.Id.txtnote);
-            // The input must be up to five digits, then any one character, then up to two digits.
-            // For example, "12.50" and "12" both match, but "123456.789" does not.
-            Regex textboxRegex = new Regex("^([0-9]{0,5}((.)[0-9]{0,2}))$");
+            // The input must be up to five digits, then optionally a point or comma and up to two
+            // digits. For example, "12.50", "12,5" and "12" match, but "12x5" and "123456.789" do not.
+            Regex textboxRegex = new Regex("^([0-9]{0,5}(([.,])[0-9]{0,2})?)$");
             if (Common.ConvertToString(txtnote.Text) != string.Empty && textboxRegex.IsMatch(txtnote.Text))
             {
                 try

@@ -38,9 +38,9 @@ namespace LanmeMex
         {
             if (requestCode == RequestCameraPermissionID)
             {
-                // Only the first result is checked. Starting the camera depends on the permission
-                // now being granted.
-                if (grantResults[0] == Permission.Granted)
+                // Only the first result is checked; an interrupted request brings none. Starting
+                // the camera depends on the permission now being granted.
+                if (grantResults.Length > 0 && grantResults[0] == Permission.Granted)
                 {
                     if (ContextCompat.CheckSelfPermission(ApplicationContext, Android.Manifest.Permission.Camera) != Permission.Granted)
                     {
@@ -159,45 +159,58 @@ namespace LanmeMex
                         // start a second login.
                         isdone = 1;
                        
-                        string url = Common.getServiceURL() + "table_login.php?restaurant_id=" + ids[1] + "&branch_id=" + ids[2] + "&table_id=" + ids[3];
-                        HttpClient client = new HttpClient();
-                        var content = await client.GetStringAsync(url);
-                        string json = "[" + content + "]";
-                        JArray getCityArr = JArray.Parse(json);
-                        // A non-empty "getLoginStatus" means the table login succeeded. Its first
-                        // entry supplies the names and logos saved below.
-                        JArray getemployess = (JArray)getCityArr.First["getLoginStatus"];
-
-                        if (getemployess.Count > 0)
+                        try
                         {
-                            Intent intent = new Intent(this, typeof(Welcome));
-                            Common.setsession("Restrorentid",ids[1]);
-                            Common.setsession("branchid", ids[2]);
-                            Common.setsession("tableid", ids[3]);
-                            Common.setsession("Tablename",getemployess[0]["table_name"].ToString());
-                            Common.setsession("welcomelogo", getemployess[0]["welcome_logo"].ToString());
-                            Common.setsession("sublogo", getemployess[0]["sub_logo"].ToString());
-                            Common.setsession("City", getemployess[0]["branch_name"].ToString());
-                            StartActivity(intent);
-                            OverridePendingTransition(Android.Resource.Animation.FadeIn, Android.Resource.Animation.FadeOut);
+                            string url = Common.getServiceURL() + "table_login.php?restaurant_id=" + ids[1] + "&branch_id=" + ids[2] + "&table_id=" + ids[3];
+                            HttpClient client = new HttpClient();
+                            var content = await client.GetStringAsync(url);
+                            string json = "[" + content + "]";
+                            JArray getCityArr = JArray.Parse(json);
+                            // A non-empty "getLoginStatus" means the table login succeeded. Its first
+                            // entry supplies the names and logos saved below.
+                            JArray getemployess = (JArray)getCityArr.First["getLoginStatus"];
+
+                            if (getemployess.Count > 0)
+                            {
+                                Intent intent = new Intent(this, typeof(Welcome));
+                                Common.setsession("Restrorentid",ids[1]);
+                                Common.setsession("branchid", ids[2]);
+                                Common.setsession("tableid", ids[3]);
+                                Common.setsession("Tablename",getemployess[0]["table_name"].ToString());
+                                Common.setsession("welcomelogo", getemployess[0]["welcome_logo"].ToString());
+                                Common.setsession("sublogo", getemployess[0]["sub_logo"].ToString());
+                                Common.setsession("City", getemployess[0]["branch_name"].ToString());
+                                StartActivity(intent);
+                                OverridePendingTransition(Android.Resource.Animation.FadeIn, Android.Resource.Animation.FadeOut);
 
 
+                            }
+                            else
+                            {
+                                // Allow another attempt. The toast shows only when this code differs
+                                // from the last one reported.
+                                isdone = 0;
+                                if (tempscan != ret)
+                                {
+                                    tempscan = ret;
+                                    // Detections arrive off the UI thread, so the toast is posted back
+                                    // to it.
+                                    RunOnUiThread(() =>
+                                    {
+                                        Android.Widget.Toast.MakeText(this, "Table currently not available", Android.Widget.ToastLength.Long).Show();
+                                    });
+
+                                }
+                            }
                         }
-                        else
+                        catch (Exception ex)
                         {
-                            // Allow another attempt. The toast shows only when this code differs
-                            // from the last one reported.
+                            // Allow another attempt; the failure is reported once per code, as refusals are.
                             isdone = 0;
                             if (tempscan != ret)
                             {
                                 tempscan = ret;
-                                // Detections arrive off the UI thread, so the toast is posted back
-                                // to it.
-                                RunOnUiThread(() =>
-                                {
-                                    Android.Widget.Toast.MakeText(this, "Table currently not available", Android.Widget.ToastLength.Long).Show();
-                                });
-
+                                RunOnUiThread(() => AlertDialog("Check internet connectivity", "It seems internet is not working and we are unable to connect with our server", "Ok"));
                             }
                         }
                     }
@@ -235,7 +248,8 @@ namespace LanmeMex
             }
             else
             {
-                AlertDialog("Check internet connectivity", "It seems internet is not working and we are unable to connect with our server", "Ok");
+                // Detections arrive off the UI thread, so the alert is posted back to it.
+                RunOnUiThread(() => AlertDialog("Check internet connectivity", "It seems internet is not working and we are unable to connect with our server", "Ok"));
             }
         }
         public override void OnBackPressed()

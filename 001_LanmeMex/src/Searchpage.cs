@@ -213,19 +213,26 @@ namespace LanmeMex
                     // The confirmation appears before the request is sent, so it shows even if the
                     // call later fails.
                     AlertDialog("Waiter Request", "Please wait waiter request sent", "Ok");
-                    string apiurlwaiter = Common.getServiceURL() + "call_waiter.php?table_id=" + tableid;
-                    var client = new HttpClient();
-                    String Responsewaiterrequest = await client.GetStringAsync(apiurlwaiter);
-                    string dataresponsewaiter = Responsewaiterrequest;
-                    // The reply is wrapped in "[...]" so it parses as an array. [0] is then the
-                    // original object, and its first value is expected to hold getCallWaiter.
-                    string jsonString2 = "[" + dataresponsewaiter + "]";
-                    JArray jArrayuserlogin = JArray.Parse(jsonString2);
-                    JArray jArraygetUserLogin = (JArray)jArrayuserlogin[0][0]["getCallWaiter"];
-                    if (jArraygetUserLogin.Count > 0)
+                    try
                     {
-                        // The status is read but not used.
-                        int Statuscode = Common.ConvertToInt(jArraygetUserLogin[0]["status"].ToString());
+                        string apiurlwaiter = Common.getServiceURL() + "call_waiter.php?table_id=" + tableid;
+                        var client = new HttpClient();
+                        String Responsewaiterrequest = await client.GetStringAsync(apiurlwaiter);
+                        string dataresponsewaiter = Responsewaiterrequest;
+                        // The reply is wrapped in "[...]" so it parses as an array. [0] is then the
+                        // original object, and its first value is expected to hold getCallWaiter.
+                        string jsonString2 = "[" + dataresponsewaiter + "]";
+                        JArray jArrayuserlogin = JArray.Parse(jsonString2);
+                        JArray jArraygetUserLogin = (JArray)jArrayuserlogin[0][0]["getCallWaiter"];
+                        if (jArraygetUserLogin.Count > 0)
+                        {
+                            // The status is read but not used.
+                            int Statuscode = Common.ConvertToInt(jArraygetUserLogin[0]["status"].ToString());
+                        }
+                    }
+                    catch (Exception ex)
+                    {
+                        AlertDialog("Check internet connectivity", "It seems internet is not working and we are unable to connect with our server", "Ok");
                     }
                 }
                 else
@@ -286,8 +293,9 @@ namespace LanmeMex
                 {
                     try
                     {
-                        // The search text and type are concatenated without encoding.
-                        string apiurlmenus = Common.getServiceURL() + "search.php?branch_id=" + branchid + "&search_text=" + search + "&type="+ foodtypeid;
+                        // The search text is escaped, so spaces and "&" stay part of it; the type ids
+                        // go in as they are.
+                        string apiurlmenus = Common.getServiceURL() + "search.php?branch_id=" + branchid + "&search_text=" + System.Uri.EscapeDataString(search) + "&type="+ foodtypeid;
                         var client = new HttpClient();
                         String Response1menus = await client.GetStringAsync(apiurlmenus);
                         string dataresponsemenu = Response1menus;
@@ -357,6 +365,7 @@ namespace LanmeMex
                     catch (Exception e)
                     {
                         progress.Dismiss();
+                        AlertDialog("Check internet connectivity", "It seems internet is not working and we are unable to connect with our server", "Ok");
                     }
                 }
                 else

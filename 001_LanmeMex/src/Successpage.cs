@@ -83,28 +83,35 @@ namespace LanmeMex
 
         /// <summary>
         /// Shows the thank-you alert before the request is sent, so the guest sees it even if the
-        /// call then fails.
+        /// call then fails; a failure then shows the connectivity alert over it.
         /// </summary>
         private async void imgwaiter_Click(object sender, EventArgs e)
         {
             if (Common.isNetworkAvailable(this))
             {
                 AlertDialog("Waiter Request Sent", "Thank you. Your waiter will shortly attend to your needs.", "Ok");
-              String posturl = Common.getServiceURL() + "call_waiter.php?table_id=" + tableid;
-              var http = new System.Net.Http.HttpClient();
-              var responsejson = await http.GetStringAsync(posturl);
-              string js = responsejson;
-              // The reply is wrapped in brackets so that one top-level object becomes element 0 of
-              // an array; array[0][0] then reaches into that object.
-              string concat = "[" + js + "]";
-              JArray array = JArray.Parse(concat);
-              JArray success = (JArray)(array[0][0]["getCallWaiter"]);
-              if (success.Count > 0)
-              {
-                  // The converted status is discarded, so the server's answer does not change what
-                  // the guest sees.
-                  Common.ConvertToInt((success[0]["status"]).ToString());
-              }
+                try
+                {
+                    String posturl = Common.getServiceURL() + "call_waiter.php?table_id=" + tableid;
+                    var http = new System.Net.Http.HttpClient();
+                    var responsejson = await http.GetStringAsync(posturl);
+                    string js = responsejson;
+                    // The reply is wrapped in brackets so that one top-level object becomes element 0 of
+                    // an array; array[0][0] then reaches into that object.
+                    string concat = "[" + js + "]";
+                    JArray array = JArray.Parse(concat);
+                    JArray success = (JArray)(array[0][0]["getCallWaiter"]);
+                    if (success.Count > 0)
+                    {
+                        // The converted status is discarded, so the server's answer does not change what
+                        // the guest sees.
+                        Common.ConvertToInt((success[0]["status"]).ToString());
+                    }
+                }
+                catch (Exception ex)
+                {
+                    AlertDialog("Check internet connectivity", "It seems internet is not working and we are unable to connect with our server", "Ok");
+                }
             }
             else
             {
@@ -149,9 +156,9 @@ namespace LanmeMex
                 }
                 catch(Exception Ex)
                 {
-                    // Any network or parse error is swallowed here; its only effect is closing the
-                    // spinner.
+                    // Any network or parse error closes the spinner and shows the connectivity alert.
                     progress.Dismiss();
+                    AlertDialog("Check internet connectivity", "It seems internet is not working and we are unable to connect with our server", "Ok");
                 }
             }
             else
@@ -257,8 +264,9 @@ namespace LanmeMex
                     {
                         progress.Dismiss();
                     }
-                    // Reached on a failed status, an empty reply or an exception; on a failed
-                    // status the spinner stays open because only the catch dismisses it.
+                    // Reached on a failed status, an empty reply or an exception; the spinner is
+                    // closed on each of them.
+                    progress.Dismiss();
                     builderFilter.Hide();
 
                 }
@@ -586,8 +594,8 @@ namespace LanmeMex
         }
 
         /// <summary>
-        /// Asks the venue to print the receipt; only status "1" shows a message, and any other
-        /// reply or error gives no feedback.
+        /// Asks the venue to print the receipt; only status "1" shows a message, an error shows the
+        /// connectivity alert, and any other reply gives no feedback.
         /// </summary>
         private async void Btnprintrec_Click(object sender, EventArgs e)
         {
@@ -612,7 +620,7 @@ namespace LanmeMex
                 }
                 catch(Exception Ex)
                 {
-
+                    AlertDialog("Check internet connectivity", "It seems internet is not working and we are unable to connect with our server", "Ok");
                 }
             }
             else

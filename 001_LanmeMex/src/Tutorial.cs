@@ -27,7 +27,7 @@ namespace LanmeMex
 
             // The nested fragments read this static to reach the hosting activity for starting the
             // scan screen and setting the fade transition. It holds the latest Tutorial instance
-            // and stays set after that activity ends.
+            // until that activity is destroyed.
             t = this;
             relativeLayout1 = FindViewById<RelativeLayout>(Resource.Id.relativeLayout1);
             mCardsViewPager = FindViewById<ViewPager>(Resource.Id.cards_view_pager);
@@ -47,6 +47,20 @@ namespace LanmeMex
 
             mCardsViewPager.Adapter = adapter;
 
+        }
+
+        /// <summary>
+        /// A destroyed tutorial lets go of the statics that hold it and its pager; a newer one keeps
+        /// its own.
+        /// </summary>
+        protected override void OnDestroy()
+        {
+            if (t == this)
+            {
+                t = null;
+                mCardsViewPager = null;
+            }
+            base.OnDestroy();
         }
 
 
@@ -424,7 +438,7 @@ namespace LanmeMex
         private int count = 1;
         private ImageSwitcher mImageSwitcher;
         /// <summary>
-        /// Static, so it holds the pager of the most recently created Tutorial.
+        /// Static, so it holds the pager of the most recently created Tutorial until it is destroyed.
         /// </summary>
         public static ViewPager mCardsViewPager;
         private RelativeLayout relativeLayout1;

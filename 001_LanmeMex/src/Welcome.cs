@@ -192,7 +192,7 @@ namespace LanmeMex
                 }
                 catch (Exception ex)
                 {
-
+                    AlertDialog("Check internet connectivity", "It seems internet is not working and we are unable to connect with our server", "Ok");
                 }
             }
             else
@@ -329,7 +329,7 @@ namespace LanmeMex
 
 
 
-                    HttpClient client = new HttpClient();
+                    using HttpClient client = new HttpClient();
                     JArray a = null;
                     JArray getCustomerDetail = null;
                     var response = "";
@@ -382,7 +382,8 @@ namespace LanmeMex
             }
             else
             {
-                AlertDialog("Check internet connectivity", "It seems internet is not working and we are unable to connect with our server", "Ok");
+                // This runs on the timer's pool thread, so the alert is posted to the UI thread.
+                RunOnUiThread(() => AlertDialog("Check internet connectivity", "It seems internet is not working and we are unable to connect with our server", "Ok"));
             }
         }
 

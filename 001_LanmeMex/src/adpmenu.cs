@@ -29,6 +29,11 @@ namespace LanmeMex
         public static string strfoodid = "";
         public static string name = "";
         private View view;
+        /// <summary>
+        /// Set when row 0 asks for the category tree, so a row bound again sends no second request
+        /// and adds no second tree; a failed request clears it for the next bind to try again.
+        /// </summary>
+        bool treerequested;
 
         public adpmenu(Activity _context, List<structurecat> _list)
         {
@@ -74,12 +79,15 @@ namespace LanmeMex
                 catlist.Visibility = ViewStates.Visible;
                 ImageView imgcls = view.FindViewById<ImageView>(Resource.Id.imgcls);
                 imgcls.Tag = mitems.Id.ToString();
-                // Assigned on every bind of row 0, so a repeatedly bound view gets T_Click added
-                // more than once.
+                // Removed before it is added, so a repeatedly bound view keeps one T_Click.
+                imgcls.Click -= T_Click;
                 imgcls.Click += T_Click;
-                // Each bind of row 0 fetches the tree again and appends another tree view to the
-                // treer layout.
-                data();
+                // Only the first bind of row 0 fetches the tree and adds it to the treer layout.
+                if (!treerequested)
+                {
+                    treerequested = true;
+                    data();
+                }
 
             }
             else
@@ -99,39 +107,47 @@ namespace LanmeMex
         /// </summary>
         public async void  data()
         {
-            string url = Common.getServiceURL() + "category_tree.php?branch_id=" + MainMenu.branchid;
-            HttpClient client = new HttpClient();
-            string content = await client.GetStringAsync(url);
-            var apimenu = content;
-            Newtonsoft.Json.Linq.JArray arrrecord = Newtonsoft.Json.Linq.JArray.Parse(apimenu);
-            var arrrecord1 = Newtonsoft.Json.Linq.JArray.Parse(arrrecord[0]["getCategoryTree"].ToString());
-
-            TreeNode root = TreeNode.InvokeRoot();
-            for (int i = 0; i < arrrecord1.Count; i++)
+            try
             {
-                int level = 1;
-                string strattedname = arrrecord1[i]["category_name"].ToString();
-                Newtonsoft.Json.Linq.JArray arr2sublist = Newtonsoft.Json.Linq.JArray.Parse(arrrecord1[i]["sub"].ToString());
-                int lvl = int.Parse(arrrecord1[i]["level"].ToString());
-                int categoryId = int.Parse(arrrecord1[i]["category_id"].ToString());
+                string url = Common.getServiceURL() + "category_tree.php?branch_id=" + MainMenu.branchid;
+                using HttpClient client = new HttpClient();
+                string content = await client.GetStringAsync(url);
+                var apimenu = content;
+                Newtonsoft.Json.Linq.JArray arrrecord = Newtonsoft.Json.Linq.JArray.Parse(apimenu);
+                var arrrecord1 = Newtonsoft.Json.Linq.JArray.Parse(arrrecord[0]["getCategoryTree"].ToString());
 
-                // The holder flag is 1 when the category has no sub entries, marking it as a leaf.
-                TreeNode firstNode = new TreeNode(strattedname).SetViewHolder(new MyHolder(context, strattedname, lvl, arr2sublist.Count == 0 ? 1 : 0,categoryId));
+                TreeNode root = TreeNode.InvokeRoot();
+                for (int i = 0; i < arrrecord1.Count; i++)
+                {
+                    int level = 1;
+                    string strattedname = arrrecord1[i]["category_name"].ToString();
+                    Newtonsoft.Json.Linq.JArray arr2sublist = Newtonsoft.Json.Linq.JArray.Parse(arrrecord1[i]["sub"].ToString());
+                    int lvl = int.Parse(arrrecord1[i]["level"].ToString());
+                    int categoryId = int.Parse(arrrecord1[i]["category_id"].ToString());
+
+                    // The holder flag is 1 when the category has no sub entries, marking it as a leaf.
+                    TreeNode firstNode = new TreeNode(strattedname).SetViewHolder(new MyHolder(context, strattedname, lvl, arr2sublist.Count == 0 ? 1 : 0,categoryId));
 
 
-                getchilds(arr2sublist, firstNode);
+                    getchilds(arr2sublist, firstNode);
 
 
-                root.AddChildren(firstNode);
+                    root.AddChildren(firstNode);
+                }
+
+                // The tree is built in full before it is attached, so the layout is only changed once.
+                AndroidTreeView tView = new AndroidTreeView(context, root);
+
+                LinearLayout treer = context.FindViewById<LinearLayout>(Resource.Id.treer);
+                treer.AddView(tView.View);
+
+                treer.Invalidate();
             }
-
-            // The tree is built in full before it is attached, so the layout is only changed once.
-            AndroidTreeView tView = new AndroidTreeView(context, root);
-
-            LinearLayout treer = context.FindViewById<LinearLayout>(Resource.Id.treer);
-            treer.AddView(tView.View);
-
-            treer.Invalidate();
+            catch (Exception ex)
+            {
+                treerequested = false;
+                MainMenu.AlertDialog("Check internet connectivity", "It seems internet is not working and we are unable to connect with our server", "Ok");
+            }
 
         }
         /// <summary>
@@ -182,9 +198,10 @@ namespace LanmeMex
             ListView leftDrawer = context.FindViewById<ListView>(Resource.Id.left_drawer);
             RelativeLayout mylayout = context.FindViewById<RelativeLayout>(Resource.Id.overlay);
             DrawerLayout drawerLayout = context.FindViewById<DrawerLayout>(Resource.Id.drawer);
-            // Handlers are added on every tap and never removed, so they pile up across repeated
-            // clicks.
+            // Removed before they are added, so repeated taps keep one handler of each.
+            drawerLayout.DrawerClosed -= Left_drawer_DrawerClosed;
             drawerLayout.DrawerClosed += Left_drawer_DrawerClosed;
+            drawerLayout.DrawerOpened -= Left_drawer_DrawerOpened1;
             drawerLayout.DrawerOpened += Left_drawer_DrawerOpened1;
             if (drawerLayout.IsDrawerOpen(leftDrawer))
             {

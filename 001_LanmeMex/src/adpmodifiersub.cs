@@ -24,8 +24,8 @@ namespace LanmeMex
         public static string name = "";
         private View view;
         /// <summary>
-        /// The radio button currently checked in this group; its Tag is the id that gets removed
-        /// from the shared list on a new choice.
+        /// The radio button currently checked in this group; a new choice unchecks it and removes
+        /// the group's ids from the shared list.
         /// </summary>
         RadioButton selected;
 
@@ -62,13 +62,15 @@ namespace LanmeMex
             var mitems = this[position];
             RadioButton radiosub = view.FindViewById<RadioButton>(Resource.Id.radiosub);
             radiosub.Tag = mitems.supplementpriceid;
-            // Added on every bind, so a recycled view collects one more handler each time it is
-            // bound.
-            radiosub.Click += Radiosub_Click;
+            // A recycled view shows this choice's own state: checked only while its id is selected.
+            radiosub.Checked = ItemDetails.listselectedarray.Contains(mitems.supplementpriceid.ToString());
+            // Handlers are added once, when the view is made; a recycled view keeps them.
+            if (convertView == null)
+                radiosub.Click += Radiosub_Click;
 
-            // When tid is 1 the first choice is preselected and its id is added; repeated binds of
-            // row 0 add that id again.
-            if (Common.ConvertToInt(mitems.tid) == 1 && position == 0)
+            // When tid is 1 the first choice is preselected and its id is added, once: a group that
+            // already has a choice is left as it is when row 0 is bound again.
+            if (Common.ConvertToInt(mitems.tid) == 1 && position == 0 && selected == null)
             {
                 radiosub.Checked = true;
                 ItemDetails.listselectedarray.Add(mitems.supplementpriceid.ToString());
@@ -78,14 +80,16 @@ namespace LanmeMex
             TextView txtsubname = view.FindViewById<TextView>(Resource.Id.txtsubname);
             txtsubname.Text = (mitems.supplementname).ToString();
             txtsubname.Tag = mitems.supplementpriceid;
-            txtsubname.Click += (sender, e) => Txtsubname_Click(sender, e, radiosub);
+            if (convertView == null)
+                txtsubname.Click += (sender, e) => Txtsubname_Click(sender, e, radiosub);
 
 
 
             TextView txtsubprice = view.FindViewById<TextView>(Resource.Id.txtsubprice);
             txtsubprice.Text = (mitems.supplementprice).ToString();
             txtsubprice.Tag = mitems.supplementpriceid;
-            txtsubprice.Click += (sender, e) => Txtsubname_Click(sender, e, radiosub);
+            if (convertView == null)
+                txtsubprice.Click += (sender, e) => Txtsubname_Click(sender, e, radiosub);
             return view;
         }
 
@@ -98,7 +102,9 @@ namespace LanmeMex
             var name = ((TextView)sender).Tag.ToString();
             if (selected != null)
             {
-                ItemDetails.listselectedarray.Remove(selected.Tag.ToString());
+                // The group's earlier choice is found by its ids, not by the view's Tag, which a
+                // recycled row may have changed.
+                ItemDetails.listselectedarray.RemoveAll(id => list.Exists(s => s.supplementpriceid.ToString() == id));
                 selected.Checked = false;
             }
 
@@ -117,7 +123,9 @@ namespace LanmeMex
 
             if (selected != null)
             {
-                ItemDetails.listselectedarray.Remove(selected.Tag.ToString());
+                // The group's earlier choice is found by its ids, not by the view's Tag, which a
+                // recycled row may have changed.
+                ItemDetails.listselectedarray.RemoveAll(id => list.Exists(s => s.supplementpriceid.ToString() == id));
                 selected.Checked = false;
             }
 

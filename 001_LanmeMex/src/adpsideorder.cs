@@ -126,8 +126,9 @@ namespace LanmeMex
 
             CheckBox ckbRow = view.FindViewById<CheckBox>(Resource.Id.rowCheckBox);
             ckbRow.Tag = s.sideordermenuid;
-            // When nothing is selected the checked state is left untouched, so a recycled row can
-            // keep the previous row's tick.
+            // The earlier listener is cleared before the checked state is set below, so a recycled
+            // row's listener cannot add or remove an id.
+            ckbRow.SetOnCheckedChangeListener(null);
             if (strsideorderid.Length > 0)
             {
                 string sideordermenuidval = ",," + strsideorderid + ",,";
@@ -142,23 +143,27 @@ namespace LanmeMex
                     ckbRow.Checked = false;
                 }
             }
-            // Checked is set above while the earlier listener is still attached, so a recycled
-            // row's listener can fire and add or remove the id.
-            ckbRow.SetOnCheckedChangeListener(null);
+            else
+            {
+                // Nothing is selected, so a recycled row does not keep the previous row's tick.
+                ckbRow.Checked = false;
+            }
             ckbRow.SetOnCheckedChangeListener(new CheckChangeListener(context));
 
             TextView txtsideordername = view.FindViewById<TextView>(Resource.Id.txtsideordername);
             txtsideordername.Text = s.sideorderitemname.ToString();
             txtsideordername.Tag = s.sideordermenuid;
-            // A new click handler is added each time the row is bound and never removed, so
-            // recycled rows stack handlers.
-            txtsideordername.Click += (object sender, EventArgs e) => { Txtsideordername_Click(sender, e, ckbRow);};
+            // The click handlers are added once, when the row view is made; a recycled row keeps
+            // them, as its checkbox stays the same.
+            if (convertView == null)
+                txtsideordername.Click += (object sender, EventArgs e) => { Txtsideordername_Click(sender, e, ckbRow);};
 
 
             
             TextView txtsidemenuprice = view.FindViewById<TextView>(Resource.Id.txtsidemenuprice);
             txtsidemenuprice.Text = s.sideorderprice.ToString();
-            txtsidemenuprice.Click += (object sender, EventArgs e) => { Txtsideordername_Click(sender, e, ckbRow);};
+            if (convertView == null)
+                txtsidemenuprice.Click += (object sender, EventArgs e) => { Txtsideordername_Click(sender, e, ckbRow);};
             txtsidemenuprice.Tag = s.sideordermenuid;
 
             return view;

@@ -112,13 +112,14 @@ namespace LanmeMex
             
             txtitemname.Text = s.menu_name.ToString();
             txtamount.Text = s.order_item_price.ToString();
-            // The suffix changes each time a row is redrawn, so after scrolling a checkbox can
-            // carry a tag different from the one already stored in itemIds.
-            ckb.Tag = s.item_id + "~" + i;
+            // The suffix is the row's position, so a row drawn again after scrolling carries the
+            // same tag as the one already stored in itemIds.
+            ckb.Tag = s.item_id + "~" + position;
             i++;
-            // Clearing the old listener first; the checked state of a recycled checkbox is not
-            // reset here.
+            // Clearing the old listener first, then the checkbox shows whether this row's tag is
+            // selected, so a recycled checkbox does not keep another row's tick.
             ckb.SetOnCheckedChangeListener(null);
+            ckb.Checked = (",," + itemIds + ",,").IndexOf(",," + ckb.Tag + ",,") != -1;
             ckb.SetOnCheckedChangeListener(new CheckChangeListener(context));
 
             return view;

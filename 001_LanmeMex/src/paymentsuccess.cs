@@ -59,14 +59,22 @@ namespace LanmeMex
             // Marks in session that this screen has been reached for the current order.
             Common.setsession("paymentsuccess", "1");
             Common.setsession("orderid", orderid);
-            // Polling starts as soon as the screen is created and stops only when a status of 1
-            // arrives.
+            // Polling starts as soon as the screen is created and stops when a status of 1 arrives
+            // or the screen is destroyed.
             myTimer.Elapsed += myEvent;
 
             // Five seconds between checks of the payment status.
             myTimer.Interval = 5000; // 1000 ms is one second
             myTimer.Enabled = true;
             
+        }
+        /// <summary>
+        /// A destroyed screen stops polling and lets go of its timer.
+        /// </summary>
+        protected override void OnDestroy()
+        {
+            myTimer.Dispose();
+            base.OnDestroy();
         }
         /// <summary>
         /// Back is swallowed, so the guest cannot leave this screen until payment is confirmed.
@@ -83,21 +91,28 @@ namespace LanmeMex
         {
             if (Common.isNetworkAvailable(this))
             {
-                var url = Common.getServiceURL() + "call_waiter.php?table_id=" + tableid;
-                var httpClient = new HttpClient();
-                var restul = await httpClient.GetStringAsync(url);
-                var contents = restul;
-
-                // The reply is wrapped in brackets so that it always parses as an array whose
-                // first element is the reply object.
-                var strmenu = "[" + contents + "]";
-                JArray jsonmenu = JArray.Parse(strmenu);
-                var details = (JArray)jsonmenu[0][0]["getCallWaiter"];
-                if (details.Count > 0)
+                try
                 {
-                    int getstatus = Common.ConvertToInt(details[0]["status"].ToString());
+                    var url = Common.getServiceURL() + "call_waiter.php?table_id=" + tableid;
+                    var httpClient = new HttpClient();
+                    var restul = await httpClient.GetStringAsync(url);
+                    var contents = restul;
+
+                    // The reply is wrapped in brackets so that it always parses as an array whose
+                    // first element is the reply object.
+                    var strmenu = "[" + contents + "]";
+                    JArray jsonmenu = JArray.Parse(strmenu);
+                    var details = (JArray)jsonmenu[0][0]["getCallWaiter"];
+                    if (details.Count > 0)
+                    {
+                        int getstatus = Common.ConvertToInt(details[0]["status"].ToString());
+                    }
+                    AlertDialog("Waiter Request Sent", "Thank you. Your waiter will shortly attend to your needs.", "Ok");
                 }
-                AlertDialog("Waiter Request Sent", "Thank you. Your waiter will shortly attend to your needs.", "Ok");
+                catch (Exception ex)
+                {
+                    AlertDialog("Check internet connectivity", "It seems internet is not working and we are unable to connect with our server", "Ok");
+                }
             }
             else
             {
@@ -132,8 +147,8 @@ namespace LanmeMex
 
         private void myEvent(object source, ElapsedEventArgs e)
         {
-          
-            checkpayment();
+            // The check runs on the UI thread, so overlapping polls finish one after the other.
+            RunOnUiThread(checkpayment);
 
         }
         /// <summary>
@@ -142,47 +157,56 @@ namespace LanmeMex
         /// </summary>
         public async void checkpayment()
         {
-            var url = Common.getServiceURL() + "check_order_payment.php?order_id=" + orderid;
-            var httpClient = new HttpClient();
-            var t = await httpClient.GetStringAsync(url);
-            var contents = t;
-
-            var strmenu = "[" + contents + "]";
-            JArray jsonmenu = JArray.Parse(strmenu);
-            // If the key is absent this is null and the Count check below throws inside an async
-            // void method.
-            var details = jsonmenu.First["getOrderPaymentStatus"] as JArray;
-            if (details.Count > 0)
+            try
             {
+                var url = Common.getServiceURL() + "check_order_payment.php?order_id=" + orderid;
+                var httpClient = new HttpClient();
+                var t = await httpClient.GetStringAsync(url);
+                var contents = t;
 
-                if (details[0]["status"].ToString() == "1")
+                var strmenu = "[" + contents + "]";
+                JArray jsonmenu = JArray.Parse(strmenu);
+                // If the key is absent this is null and the Count check below throws; the catch leaves
+                // it to the next tick, as it does a failed request.
+                var details = jsonmenu.First["getOrderPaymentStatus"] as JArray;
+                if (details.Count > 0)
                 {
-                    // The timer is stopped before navigating so later ticks do not start the
-                    // success screen again.
-                    myTimer.Enabled = false;
-                    // Despite its name this holds the user id; it is restored into session after
-                    // the clear below.
-                    string strorderid = Common.getsession("userid").ToString();
-                    string strtableid = Common.getsession("tableid").ToString();
-                    string strstresemail = Common.getsession("email").ToString();
-                    string stwelcomelogo = Common.getsession("welcomelogo").ToString();
-                    string sublogo = Common.getsession("sublogo").ToString();
-                    string Resturantname = Common.getsession("un").ToString();
-                    // Clearing the session drops table and order data; only user id, both logos,
-                    // email and restaurant name survive, and the table id goes forward as an
-                    // intent extra instead.
-                    Common.clearsession();
-                    Common.setsession("userid", strorderid);
-                    Common.setsession("welcomelogo", stwelcomelogo);
-                    Common.setsession("sublogo", sublogo);
-                    Common.setsession("email", strstresemail);
-                    Common.setsession("un", Resturantname);
-                    var popup = new Intent(this, typeof(Successpage));
-                    popup.PutExtra("Orderid", orderid);
-                    popup.PutExtra("tableid", strtableid);
-                    StartActivity(popup);
-                    OverridePendingTransition(Android.Resource.Animation.FadeIn, Android.Resource.Animation.FadeOut);
+
+                    // A poll that was already waiting when an earlier one found the payment finds the
+                    // timer stopped and does nothing.
+                    if (details[0]["status"].ToString() == "1" && myTimer.Enabled)
+                    {
+                        // The timer is stopped before navigating so later ticks do not start the
+                        // success screen again.
+                        myTimer.Enabled = false;
+                        // Despite its name this holds the user id; it is restored into session after
+                        // the clear below.
+                        string strorderid = Common.getsession("userid").ToString();
+                        string strtableid = Common.getsession("tableid").ToString();
+                        string strstresemail = Common.getsession("email").ToString();
+                        string stwelcomelogo = Common.getsession("welcomelogo").ToString();
+                        string sublogo = Common.getsession("sublogo").ToString();
+                        string Resturantname = Common.getsession("un").ToString();
+                        // Clearing the session drops table and order data; only user id, both logos,
+                        // email and restaurant name survive, and the table id goes forward as an
+                        // intent extra instead.
+                        Common.clearsession();
+                        Common.setsession("userid", strorderid);
+                        Common.setsession("welcomelogo", stwelcomelogo);
+                        Common.setsession("sublogo", sublogo);
+                        Common.setsession("email", strstresemail);
+                        Common.setsession("un", Resturantname);
+                        var popup = new Intent(this, typeof(Successpage));
+                        popup.PutExtra("Orderid", orderid);
+                        popup.PutExtra("tableid", strtableid);
+                        StartActivity(popup);
+                        OverridePendingTransition(Android.Resource.Animation.FadeIn, Android.Resource.Animation.FadeOut);
+                    }
                 }
+            }
+            catch (Exception ex)
+            {
+                // A failed poll changes nothing; the next tick asks again.
             }
         }
     }

@@ -73,19 +73,26 @@ namespace LanmeMex
         {
             if (Common.isNetworkAvailable(this))
             {
-                var url = Common.getServiceURL() + "call_waiter.php?table_id=" + tableid;
-                var httpClient = new HttpClient();
-                var restul = await httpClient.GetStringAsync(url);
-                var contents = restul;
-
-                var strmenu = "[" + contents + "]";
-                JArray jsonmenu = JArray.Parse(strmenu);
-                var details = (JArray)jsonmenu[0][0]["getCallWaiter"];
-                if (details.Count > 0)
+                try
                 {
-                    int getstatus = Common.ConvertToInt(details[0]["status"].ToString());
+                    var url = Common.getServiceURL() + "call_waiter.php?table_id=" + tableid;
+                    var httpClient = new HttpClient();
+                    var restul = await httpClient.GetStringAsync(url);
+                    var contents = restul;
+
+                    var strmenu = "[" + contents + "]";
+                    JArray jsonmenu = JArray.Parse(strmenu);
+                    var details = (JArray)jsonmenu[0][0]["getCallWaiter"];
+                    if (details.Count > 0)
+                    {
+                        int getstatus = Common.ConvertToInt(details[0]["status"].ToString());
+                    }
+                    AlertDialog("Waiter Request", "Please wait waiter request sent", "Ok");
                 }
-                AlertDialog("Waiter Request", "Please wait waiter request sent", "Ok");
+                catch (Exception ex)
+                {
+                    AlertDialog("Check internet connectivity", "It seems internet is not working and we are unable to connect with our server", "Ok");
+                }
             }
             else
             {
@@ -159,6 +166,7 @@ namespace LanmeMex
                 catch (Exception ex)
                 {
                     Loader.Visibility = ViewStates.Gone;
+                    AlertDialog("Check internet connectivity", "It seems internet is not working and we are unable to connect with our server", "Ok");
                 }
             }
             else
@@ -231,10 +239,9 @@ namespace LanmeMex
             if (Common.isNetworkAvailable(this))
             {
                 EditText edtamanmt = Viewfilter.FindViewById<EditText>(Resource.Id.edttips);
-                // The dot is inside a group as a wildcard, so any single character may separate up
-                // to five leading digits from up to two trailing ones; for example "12.50" and
-                // "12,5" both match.
-                var reg = new Regex("^([0-9]{0,5}((.)[0-9]{0,2}))$");
+                // A point or a comma may separate up to five leading digits from up to two trailing
+                // ones; for example "12.50", "12,5" and "12" match, "12x5" does not.
+                var reg = new Regex("^([0-9]{0,5}(([.,])[0-9]{0,2})?)$");
                 if (Common.ConvertToString(edtamanmt.Text) != string.Empty && reg.IsMatch(edtamanmt.Text))
                 {
                     try
@@ -257,7 +264,7 @@ namespace LanmeMex
                     }
                     catch (Exception ex)
                     {
-
+                        AlertDialog("Check internet connectivity", "It seems internet is not working and we are unable to connect with our server", "Ok");
                     }
                     // The popup closes and the totals reload whether the tip request succeeded,
                     // failed or threw.
