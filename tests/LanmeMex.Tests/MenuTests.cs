@@ -58,6 +58,25 @@ namespace LanmeMex.Tests
         }
 
         [Fact]
+        public void MenuDrawerTreeAndCartLoadsThatFailAreReported()
+        {
+            using var app = new TestApp();
+            app.AtTable();
+            app.Staff("open_table?table_id=1");
+            app.Run("wait 2.5");
+            app.Server.Failing = new[] { "category_list", "order_itemCount" };
+            TestApp.Reported(app.Run("tap btnorder"), "MainMenu");
+            app.Server.Failing = new[] { "category_tree" };
+            var s = app.Run("start MainMenu");
+            TestApp.Reported(s, "MainMenu");
+            Assert.Contains("txtname TextView \"Tomato Soup\"", s);
+            app.Server.Failing = new[] { "order_itemCount" };
+            s = app.Run("button Ok", "row grvOrder 1");
+            TestApp.Reported(s, "ItemDetails");
+            Assert.Contains("txtname TextView \"Chicken Wings\"", s);
+        }
+
+        [Fact]
         public void SearchAndFoodTypeFilter()
         {
             using var app = new TestApp();
@@ -118,7 +137,11 @@ namespace LanmeMex.Tests
             Assert.DoesNotContain("lprice", s);
             s = app.Run("tap BtnAddmodifier");
             Assert.Contains("-- dialog: Quantity Missing --", s);
-            s = app.Run("button Ok", "tap txtsubname#2", "tap paymentscreen2plus", "tap BtnAddmodifier");
+            app.Run("button Ok", "tap txtsubname#2", "tap paymentscreen2plus");
+            app.Server.Failing = new[] { "add_item" };
+            TestApp.Reported(app.Run("tap BtnAddmodifier"), "ItemDetails");
+            app.Server.Failing = new string[0];
+            s = app.Run("button Ok", "tap BtnAddmodifier");
             Assert.Contains("radiosub RadioButton [ ]", s);
             Assert.Contains("radiosub#2 RadioButton [x]", s);
             Assert.Contains("-- dialog: Successful --", s);
@@ -137,7 +160,11 @@ namespace LanmeMex.Tests
             Assert.Contains("btncontinuewith Button", s);
             s = app.Run("tap BtnAddsideorder");
             Assert.Contains("-- dialog: Select Sideorder Quantity --", s);
-            s = app.Run("button Ok", "tap rowCheckBox", "tap txtsideordername#1", "tap paymentscreen3plus", "tap BtnAddsideorder");
+            app.Run("button Ok", "tap rowCheckBox", "tap txtsideordername#1", "tap paymentscreen3plus");
+            app.Server.Failing = new[] { "add_sideorder" };
+            TestApp.Reported(app.Run("tap BtnAddsideorder"), "ItemDetails");
+            app.Server.Failing = new string[0];
+            s = app.Run("button Ok", "tap BtnAddsideorder");
             Assert.Contains("-- dialog: Successful --", s);
             Assert.Contains("txtnoofitem TextView \"3 Item in cart\"", s);
             Assert.Contains("txttotal TextView \" Total 233.00 Kr\"", s);

@@ -92,15 +92,23 @@ namespace LanmeMex.Tests
             using var app = new TestApp();
             app.AtMenu();
             Cart(app);
-            app.Run("tap btnplaceorder", "button Ok", "wait 1.2", "tap btnBillingClosed");
-            Assert.Contains("-- dialog: Make Payment --", app.Screen);
+            app.Run("tap btnplaceorder", "button Ok", "wait 1.2");
+            app.Server.Failing = new[] { "make_Payment" };
+            TestApp.Reported(app.Run("tap btnBillingClosed"), "OrderHistory");
+            app.Server.Failing = new string[0];
+            Assert.Contains("-- dialog: Make Payment --", app.Run("button Ok", "tap btnBillingClosed"));
             Assert.StartsWith("== OrderHistory ==", app.Run("button No"));
             Assert.StartsWith("== paymentsuccess ==", app.Run("tap btnBillingClosed", "button Yes"));
             Assert.Equal(OrderState.PaymentRequested, Order(app).State);
             Assert.StartsWith("== paymentsuccess ==", app.Restart());
             Assert.StartsWith("== paymentsuccess ==", app.Run("back"));
+            app.Server.Failing = new[] { "check_order_payment" };
             app.Staff("mark_paid?order_id=" + Order(app).Id);
             var s = app.Run("wait 5.2");
+            Assert.StartsWith("== paymentsuccess ==", s);
+            Assert.DoesNotContain("-- crash", s);
+            app.Server.Failing = new string[0];
+            s = app.Run("wait 5.2");
             Assert.StartsWith("== Successpage ==", s);
             Assert.Contains("lblname TextView \" Dear Ola Nordmann\"", s);
             Assert.Contains("lblpayment TextView \"65.00 Kr.\"", s);
@@ -134,6 +142,9 @@ namespace LanmeMex.Tests
             var s = app.Run("button Ok", "type txtemail ola.n@example.com", "tap imgsave");
             Assert.Contains("An email has been successfully sent to ola.n@example.com", s);
             Assert.Equal(new[] { "ola.n@example.com" }, Order(app).Emails);
+            s = app.Run("button Ok", "start Successpage Orderid=99 tableid=1", "tap btnemailrec", "tap imgsave");
+            Assert.StartsWith("== Successpage ==", s);
+            Assert.DoesNotContain("Please wait...", s);
         }
 
         [Fact]
@@ -162,6 +173,25 @@ namespace LanmeMex.Tests
             Assert.Contains("-- dialog: Waiter Request Sent --", app.Run("button Ok", "wait 5.2", "tap imgwaiter"));
             Assert.Equal(5, app.Server.Log.Count(l => l == "Waiter called to table Table 1 (1)"));
             Assert.Equal(5, app.Server.Data.WaiterCalls.Count(w => w.TableId == 1));
+        }
+
+        [Fact]
+        public void WaiterCallThatFailsIsReportedOnEveryScreen()
+        {
+            using var app = new TestApp();
+            app.AtMenu();
+            app.Server.Failing = new[] { "call_waiter" };
+            TestApp.Reported(app.Run("tap imgwaiter"), "MainMenu");
+            TestApp.Reported(app.Run("button Ok", "button Ok", "row grvOrder 0", "tap Imgwaiter"), "ItemDetails");
+            TestApp.Reported(app.Run("button Ok", "back", "tap imgsearch", "type edtsearch soup", "tap txtsearch", "tap Imgwaiter"), "Searchpage");
+            app.Run("button Ok", "button Ok", "back");
+            Cart(app);
+            TestApp.Reported(app.Run("tap imgwaiter"), "OrderHistory");
+            app.Run("button Ok", "tap btnplaceorder", "button Ok", "wait 1.2", "tap btnBillingClosed", "button Yes");
+            TestApp.Reported(app.Run("tap imgwaiter"), "paymentsuccess");
+            app.Staff("mark_paid?order_id=" + Order(app).Id);
+            TestApp.Reported(app.Run("button Ok", "wait 5.2", "tap imgwaiter"), "Successpage");
+            Assert.Empty(app.Server.Data.WaiterCalls);
         }
 
         [Fact]

@@ -46,6 +46,22 @@ namespace LanmeMex.Tests
         }
 
         [Fact]
+        public void SignUpVerifyAndResendThatFailAreReported()
+        {
+            using var app = new TestApp();
+            app.Server.Failing = new[] { "send_sms" };
+            TestApp.Reported(app.Run("type txtname Kari", "type txtemail kari@example.no", "type txtcode 47", "type txtnumber 98765432", "tap cbtc", "tap btnsignup"), "Login");
+            app.Server.Failing = new[] { "addUser" };
+            app.Run("button Ok", "tap btnsignup");
+            TestApp.Reported(app.Run("type txteditotp " + app.LastSms("4798765432"), "tap imgverify"), "OTPscreen");
+            app.Server.Failing = new[] { "send_sms" };
+            TestApp.Reported(app.Run("button Ok", "tap resendcode"), "OTPscreen");
+            app.Server.Failing = new string[0];
+            Assert.StartsWith("== Tutorial ==", app.Run("button Ok", "tap imgverify"));
+            Assert.Equal("Kari", Assert.Single(app.Server.Data.Users).Name);
+        }
+
+        [Fact]
         public void SignUpRefusesAMissingNameOrABadEmailAndSendsNothing()
         {
             using var app = new TestApp();

@@ -53,6 +53,16 @@ namespace LanmeMex.Tests
         }
 
         [Fact]
+        public void TableLoginThatFailsIsReportedAndTheCodeWorksAgain()
+        {
+            using var app = AtScan();
+            app.Server.Failing = new[] { "table_login" };
+            TestApp.Reported(app.Run("camera qr:" + TestApp.TableCode(1, 1, 2)), "QRscan");
+            app.Server.Failing = new string[0];
+            Assert.StartsWith("== Welcome ==", app.Run("button Ok", "camera qr:" + TestApp.TableCode(1, 1, 2)));
+        }
+
+        [Fact]
         public void StaffOpensTheTableAndWelcomeGreetsTheGuest()
         {
             using var app = new TestApp();

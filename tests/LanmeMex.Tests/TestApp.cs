@@ -38,6 +38,15 @@ namespace LanmeMex.Tests
 
         public string Staff(string request) => new HttpClient().GetStringAsync(Server.BaseUrl + "staff/" + request).Result;
 
+        /// <summary>A request that failed was reported on the screen it was made from: the connectivity alert, no crash, no spinner left.</summary>
+        public static void Reported(string screen, string activity)
+        {
+            Xunit.Assert.StartsWith("== " + activity + " ==", screen);
+            Xunit.Assert.Contains("-- dialog: Check internet connectivity --", screen);
+            Xunit.Assert.DoesNotContain("-- crash", screen);
+            Xunit.Assert.DoesNotContain("Please wait...", screen);
+        }
+
         public string LastSms(string number) => Server.Log.Last(l => l.StartsWith("SMS to " + number + ": ")).Split(": ")[1];
 
         /// <summary>The table-code marker QRscan.cs looks for, read from the app's source.</summary>
